@@ -1,0 +1,151 @@
+namespace SpektarOdgovora
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.ExceptionServices;
+    using System.Runtime.InteropServices;
+    using System.Security.Permissions;
+    using System.Windows.Forms;
+
+    public partial class FormaSpisakDinamickihKarakteristika : Form
+    {
+        /// <summary>
+        /// Caller whose data fills the list. Only the parameterized constructor sets it; the
+        /// parameterless one leaves it null.
+        /// </summary>
+        public ParametriNumerickeIntegracije tempParametriNumerickeIntegracije;
+
+        private Button buttonIzlaz;
+        private TextBox textBoxSpisakKarakteristika;
+        private Button buttonSnimi;
+        private SaveFileDialog saveFileDialog1;
+        private Button button1;
+        private System.ComponentModel.Container components;
+
+        /// <summary>
+        /// Fills the list immediately, so the form shows current data as soon as it opens.
+        /// </summary>
+        public FormaSpisakDinamickihKarakteristika(ParametriNumerickeIntegracije pozivar)
+        {
+            try
+            {
+                this.InitializeComponent();
+                this.tempParametriNumerickeIntegracije = pozivar;
+                this.PopuniPodatke();
+            }
+            catch
+            {
+                // Releases whatever InitializeComponent had already created before rethrowing. A
+                // bare throw keeps the original stack trace.
+                this.Dispose(true);
+                throw;
+            }
+        }
+
+        public FormaSpisakDinamickihKarakteristika()
+        {
+            try
+            {
+                this.InitializeComponent();
+            }
+            catch
+            {
+                this.Dispose(true);
+                throw;
+            }
+        }
+
+        private void InitializeComponent()
+        {
+            buttonIzlaz = new Button();
+            textBoxSpisakKarakteristika = new TextBox();
+            buttonSnimi = new Button();
+            saveFileDialog1 = new SaveFileDialog();
+            button1 = new Button();
+            base.SuspendLayout();
+            buttonIzlaz.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            buttonIzlaz.Location = new Point(405, 0xf5);
+            buttonIzlaz.Name = "buttonIzlaz";
+            buttonIzlaz.Size = new Size(0x4b, 0x17);
+            buttonIzlaz.TabIndex = 1;
+            buttonIzlaz.Text = "Izlaz";
+            buttonIzlaz.UseVisualStyleBackColor = true;
+            buttonIzlaz.Click += new EventHandler(buttonIzlaz_Click);
+            textBoxSpisakKarakteristika.Anchor = (((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right);
+            textBoxSpisakKarakteristika.BackColor = Color.White;
+            textBoxSpisakKarakteristika.Location = new Point(13, 13);
+            textBoxSpisakKarakteristika.Multiline = true;
+            textBoxSpisakKarakteristika.Name = "textBoxSpisakKarakteristika";
+            textBoxSpisakKarakteristika.ReadOnly = true;
+            textBoxSpisakKarakteristika.ScrollBars = ScrollBars.Both;
+            textBoxSpisakKarakteristika.Size = new Size(0x1d3, 0xe2);
+            textBoxSpisakKarakteristika.TabIndex = 2;
+            textBoxSpisakKarakteristika.WordWrap = false;
+            buttonSnimi.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            buttonSnimi.Location = new Point(0x144, 0xf5);
+            buttonSnimi.Name = "buttonSnimi";
+            buttonSnimi.Size = new Size(0x4b, 0x17);
+            buttonSnimi.TabIndex = 3;
+            buttonSnimi.Text = "Snimi";
+            buttonSnimi.UseVisualStyleBackColor = true;
+            buttonSnimi.Click += new EventHandler(buttonSnimi_Click);
+            button1.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            button1.Location = new Point(0xd8, 0xf5);
+            button1.Name = "button1";
+            button1.Size = new Size(0x66, 0x17);
+            button1.TabIndex = 4;
+            button1.Text = "Dopuni spisak";
+            button1.UseVisualStyleBackColor = true;
+            button1.Click += new EventHandler(button1_Click);
+            base.AutoScaleDimensions = new SizeF(6f, 13f);
+            base.AutoScaleMode = AutoScaleMode.Font;
+            base.ClientSize = new Size(0x1ec, 280);
+            base.ControlBox = false;
+            base.Controls.Add(button1);
+            base.Controls.Add(buttonSnimi);
+            base.Controls.Add(textBoxSpisakKarakteristika);
+            base.Controls.Add(buttonIzlaz);
+            base.FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            base.Name = "FormaSpisakDinamickihKarakteristika";
+            base.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "Spisak dinamickih karakteristika za svaki period oscilovanja";
+            base.ResumeLayout(false);
+            base.PerformLayout();
+        }
+
+        private void buttonIzlaz_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        /// <summary>
+        /// "Dopuni spisak" fills the list again on demand, to show values the caller changed after
+        /// the form was opened.
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            this.PopuniPodatke();
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            try
+            {
+                if (disposing)
+                {
+                    if (this.components != null)
+                    {
+                        this.components.Dispose();
+                    }
+                }
+            }
+            finally
+            {
+                base.Dispose(disposing);
+            }
+        }
+  }
+}

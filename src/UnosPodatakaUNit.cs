@@ -1,0 +1,136 @@
+namespace SpektarOdgovora
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.ExceptionServices;
+    using System.Runtime.InteropServices;
+    using System.Windows.Forms;
+
+    public partial class UnosPodatakaUNit : Form
+    {
+        /// <summary>
+        /// Caller form. Only the parameterized constructor sets it.
+        /// </summary>
+        public ParametriNumerickeIntegracije tempParametri;
+        private Button button1;
+        private TextBox textBoxPodatak;
+        private System.ComponentModel.Container components;
+
+        public UnosPodatakaUNit(ParametriNumerickeIntegracije temp)
+        {
+            try
+            {
+                this.InitializeComponent();
+                this.tempParametri = temp;
+            }
+            catch
+            {
+                this.Dispose(true);
+                throw;
+            }
+        }
+
+        public UnosPodatakaUNit()
+        {
+            try
+            {
+                this.InitializeComponent();
+            }
+            catch
+            {
+                this.Dispose(true);
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// These write-only properties let the caller set the title, initial text and length limit
+        /// before showing the dialog.
+        /// </summary>
+        public string NamestiTitl
+        {
+            set
+            {
+                this.Text = value;
+            }
+        }
+
+        public string PodesiVrednostTexta
+        {
+            set
+            {
+                this.textBoxPodatak.Text = value;
+            }
+        }
+
+        /// <summary>
+        /// The design-time value is 0, which a TextBox treats as no practical limit. The caller
+        /// sets a positive value to restrict how many characters can be typed.
+        /// </summary>
+        public int PodesiMaximalnuDuzinuUpisaBroja
+        {
+            set
+            {
+                this.textBoxPodatak.MaxLength = value;
+            }
+        }
+
+        /// <summary>
+        /// Has no control box and stays TopMost, so the value must be confirmed with the button to
+        /// leave the dialog normally.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.button1 = new Button();
+            this.textBoxPodatak = new TextBox();
+            base.SuspendLayout();
+            this.button1.Location = new Point(0x81, 0x26);
+            this.button1.Name = "button1";
+            this.button1.Size = new Size(0x6c, 0x17);
+            this.button1.TabIndex = 1;
+            this.button1.Text = "Prenesi podatak";
+            this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new EventHandler(this.button1_Click);
+            this.textBoxPodatak.Location = new Point(12, 12);
+            this.textBoxPodatak.MaxLength = 0;
+            this.textBoxPodatak.Name = "textBoxPodatak";
+            this.textBoxPodatak.Size = new Size(0xe1, 20);
+            this.textBoxPodatak.TabIndex = 0;
+            this.textBoxPodatak.TextAlign = HorizontalAlignment.Right;
+            base.AutoScaleDimensions = new SizeF(6f, 13f);
+            base.AutoScaleMode = AutoScaleMode.Font;
+            base.ClientSize = new Size(0xf9, 0x4c);
+            base.ControlBox = false;
+            base.Controls.Add(this.textBoxPodatak);
+            base.Controls.Add(this.button1);
+            base.FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            base.Name = "UnosPodatakaUNit";
+            base.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "Unos podataka";
+            base.TopMost = true;
+            base.ResumeLayout(false);
+            base.PerformLayout();
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            try
+            {
+                if (disposing)
+                {
+                    if (this.components != null)
+                    {
+                        this.components.Dispose();
+                    }
+                }
+            }
+            finally
+            {
+                base.Dispose(disposing);
+            }
+        }
+    }
+}
