@@ -458,6 +458,57 @@ namespace SpektarOdgovora
             
         }
 
+        /// <summary>
+        /// Upisuje zapis kao jedan blok datoteke: ime, vremenski interval, broj redova, pa svako
+        /// ubrzanje u svom redu. Datoteka sa grupom zapisa je niz takvih blokova.
+        /// </summary>
+        public void UpisiZapis(System.IO.TextWriter pisac)
+        {
+            pisac.WriteLine(imeAkcelererograma);
+            pisac.WriteLine(System.Convert.ToString(vremenskiIntervalZaZapis));
+            pisac.WriteLine(System.Convert.ToString(brojRedovaZapisa));
+            for (int i = 0; i < brojRedovaZapisa; i++)
+            {
+                pisac.WriteLine(System.Convert.ToString(DajUbrzanje(i)));
+            }
+        }
+
+        /// <summary>
+        /// Cita sledeci blok datoteke u novi akcelerogram, svako ubrzanje puta mnozilac. Vraca null
+        /// na kraju datoteke; blok koji nije u tom obliku baca FormatException.
+        /// </summary>
+        public static Akcelerogram UcitajZapis(System.IO.TextReader citac, double mnozilac)
+        {
+            string ime = citac.ReadLine();
+            while (ime != null && ime.Trim().Length == 0)
+            {
+                ime = citac.ReadLine();
+            }
+            if (ime == null)
+            {
+                return null;
+            }
+            Akcelerogram zapis = new Akcelerogram();
+            zapis.UpisiImeAkcelerograma(ime);
+            zapis.UpisiVremenskiInterval(System.Convert.ToDouble(ProcitajRed(citac)));
+            int brojRedova = System.Convert.ToInt32(ProcitajRed(citac));
+            for (int i = 0; i < brojRedova; i++)
+            {
+                zapis.UpisiUbrzanje(System.Convert.ToDouble(ProcitajRed(citac)) * mnozilac);
+            }
+            return zapis;
+        }
+
+        private static string ProcitajRed(System.IO.TextReader citac)
+        {
+            string red = citac.ReadLine();
+            if (red == null)
+            {
+                throw new System.FormatException("Datoteka se zavrsava pre kraja zapisa.");
+            }
+            return red;
+        }
+
     }
 
 }

@@ -129,6 +129,28 @@ namespace SpektarOdgovora
             this.PopuniPodatke();
         }
 
+        /// <summary>
+        /// One line per period computed: its number, K, M and C.
+        /// </summary>
+        public void PopuniPodatke()
+        {
+            System.Text.StringBuilder spisak = new System.Text.StringBuilder();
+            spisak.AppendLine(string.Format("{0,6}{1,22}{2,22}{3,22}", "Br.", "K[kN/m]", "M[t]", "C[kNs/m]"));
+            for (int i = 0; i < ParametriNumerickeIntegracije.spisakKrutosti.Count; i++)
+            {
+                spisak.AppendLine(string.Format("{0,6}{1,22}{2,22}{3,22}", i + 1, ParametriNumerickeIntegracije.spisakKrutosti[i], ParametriNumerickeIntegracije.spisakMasa[i], ParametriNumerickeIntegracije.spisakPrigusenja[i]));
+            }
+            this.textBoxSpisakKarakteristika.Text = spisak.ToString();
+        }
+
+        private void buttonSnimi_Click(object sender, EventArgs e)
+        {
+            if (this.saveFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                System.IO.File.WriteAllText(this.saveFileDialog1.FileName, this.textBoxSpisakKarakteristika.Text);
+            }
+        }
+
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {

@@ -61,7 +61,8 @@ namespace SpektarOdgovora
         {
             if (this.izlaz == "DA")
             {
-                Application.Exit();
+                // Second pass, raised by Application.Exit itself: the close goes on without
+                // calling it again.
             }
             else if (MessageBox.Show("Da li zelite da izadjete iz programa?", "Izlazak iz programa!!!", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
@@ -211,7 +212,9 @@ namespace SpektarOdgovora
         /// </summary>
         private void GlavnaForma_Resize(object sender, EventArgs e)
         {
-            this.PodesiProzore();
+            // Under Mono, auto-scaling raises Resize inside InitializeComponent, before the child
+            // windows exist; the layout waits for them.
+            if (this.formaParametriIntegracije != null) this.PodesiProzore();
         }
 
         private void podesiStandardniRasporedProzoraToolStripMenuItem_Click(object sender, EventArgs e)
@@ -269,6 +272,44 @@ namespace SpektarOdgovora
         private void snimiSpektarOdgovoraZaSelektovaniAkcelerogramToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.Snimi(3);
+        }
+
+        /// <summary>
+        /// Asks for the file, then writes it; cancel writes nothing.
+        /// </summary>
+        private void Snimi(int izbor)
+        {
+            if (ParametriNumerickeIntegracije.nizZapisa.Count == 0)
+            {
+                MessageBox.Show("Nema ucitanih akcelerograma za snimanje.", "Snimanje");
+            }
+            else if (this.saveFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                this.SnimiUDatoteku(izbor, this.saveFileDialog1.FileName);
+            }
+        }
+
+        /// <summary>
+        /// 0: the record selected on the parameters window, 1: all records as a group, 2: the
+        /// tables of all records, 3: the table of the record chosen on the textual window.
+        /// </summary>
+        internal void SnimiUDatoteku(int izbor, string imeDatoteke)
+        {
+            using (System.IO.StreamWriter pisac = new System.IO.StreamWriter(imeDatoteke))
+            {
+                for (int indeks = 0; indeks < ParametriNumerickeIntegracije.nizZapisa.Count; indeks++)
+                {
+                    Akcelerogram zapis = (Akcelerogram) ParametriNumerickeIntegracije.nizZapisa[indeks];
+                    if (izbor == 1 || (izbor == 0 && indeks == this.formaParametriIntegracije.dajSelektovaniIndex))
+                    {
+                        zapis.UpisiZapis(pisac);
+                    }
+                    else if (izbor == 2 || (izbor == 3 && indeks == this.formaTextualniRezultatiProracuna.dajSelektovaniIndex))
+                    {
+                        pisac.Write(TextualniRezultatiProracuna.DajTabelu(zapis));
+                    }
+                }
+            }
         }
 
         private void GlavnaForma_FormClosing(object sender, FormClosingEventArgs e)

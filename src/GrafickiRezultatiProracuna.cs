@@ -334,6 +334,95 @@ namespace SpektarOdgovora
             this.CrtajSpektar();
         }
 
+        /// <summary>
+        /// Draws the chosen spectrum above the controls on a white ground: every record in red, the
+        /// chosen one in blue, both axes from 0 to the largest value among the curves shown.
+        /// </summary>
+        public void CrtajSpektar()
+        {
+            // Under Mono, Resize comes inside InitializeComponent, before the constructor has set
+            // textualniRezultati and the grid steps.
+            if (this.textualniRezultati == null)
+            {
+                return;
+            }
+            int spektar = this.textualniRezultati.dajIzabraniSpektar;
+            int izabrani = this.textualniRezultati.dajSelektovaniIndex;
+            double maxT = 0.0;
+            double maxS = 0.0;
+            for (int r = 0; r < ParametriNumerickeIntegracije.nizZapisa.Count; r++)
+            {
+                Akcelerogram zapis = (Akcelerogram) ParametriNumerickeIntegracije.nizZapisa[r];
+                if (this.checkBoxCeoSpektar.Checked || (this.checkBoxSelektovaniZapis.Checked && r == izabrani))
+                {
+                    for (int i = 0; i < zapis.DajBrojPeriodOscilovanja(); i++)
+                    {
+                        maxT = Math.Max(maxT, zapis.DajPeriodOscilovanja(i));
+                        maxS = Math.Max(maxS, TextualniRezultatiProracuna.DajVrednostSpektra(zapis, spektar, i));
+                    }
+                }
+            }
+            // With no results the axes run from 0 to 1.
+            maxT = maxT > 0.0 ? maxT : 1.0;
+            maxS = maxS > 0.0 ? maxS : 1.0;
+            Rectangle polje = new Rectangle(70, 25, this.ClientSize.Width - 100, this.checkBoxCeoSpektar.Top - 60);
+            using (Graphics g = this.CreateGraphics())
+            {
+                g.Clear(Color.White);
+                if (polje.Width <= 0 || polje.Height <= 0)
+                {
+                    return;
+                }
+                for (int k = 0; k <= this.korakZaMrezuHorizontala; k++)
+                {
+                    float y = polje.Bottom - polje.Height * k / (float) this.korakZaMrezuHorizontala;
+                    if (this.checkBoxMreza.Checked)
+                    {
+                        g.DrawLine(Pens.LightGray, polje.Left, y, polje.Right, y);
+                    }
+                    g.DrawString((maxS * k / this.korakZaMrezuHorizontala).ToString(this.formatHorizontala), this.Font, Brushes.Black, 2, y - 7);
+                }
+                for (int k = 0; k <= this.korakZaMrezuVertikala; k++)
+                {
+                    float x = polje.Left + polje.Width * k / (float) this.korakZaMrezuVertikala;
+                    if (this.checkBoxMreza.Checked)
+                    {
+                        g.DrawLine(Pens.LightGray, x, polje.Top, x, polje.Bottom);
+                    }
+                    g.DrawString((maxT * k / this.korakZaMrezuVertikala).ToString(this.formatVertikala), this.Font, Brushes.Black, x - 10, polje.Bottom + 4);
+                }
+                g.DrawLine(Pens.Black, polje.Left, polje.Top, polje.Left, polje.Bottom);
+                g.DrawLine(Pens.Black, polje.Left, polje.Bottom, polje.Right, polje.Bottom);
+                g.DrawString(TextualniRezultatiProracuna.naziviSpektara[spektar], this.Font, Brushes.Black, polje.Left, 5);
+                g.DrawString("T [s]", this.Font, Brushes.Black, polje.Right - 30, polje.Bottom + 20);
+                if (this.checkBoxCeoSpektar.Checked)
+                {
+                    foreach (Akcelerogram zapis in ParametriNumerickeIntegracije.nizZapisa)
+                    {
+                        this.CrtajKrivu(g, Pens.Red, zapis, spektar, polje, maxT, maxS);
+                    }
+                }
+                if (this.checkBoxSelektovaniZapis.Checked && izabrani >= 0)
+                {
+                    this.CrtajKrivu(g, Pens.Blue, (Akcelerogram) ParametriNumerickeIntegracije.nizZapisa[izabrani], spektar, polje, maxT, maxS);
+                }
+            }
+        }
+
+        private void CrtajKrivu(Graphics g, Pen olovka, Akcelerogram zapis, int spektar, Rectangle polje, double maxT, double maxS)
+        {
+            PointF[] tacke = new PointF[zapis.DajBrojPeriodOscilovanja()];
+            for (int i = 0; i < tacke.Length; i++)
+            {
+                tacke[i] = new PointF((float) (polje.Left + polje.Width * zapis.DajPeriodOscilovanja(i) / maxT),
+                                      (float) (polje.Bottom - polje.Height * TextualniRezultatiProracuna.DajVrednostSpektra(zapis, spektar, i) / maxS));
+            }
+            if (tacke.Length > 1)
+            {
+                g.DrawLines(olovka, tacke);
+            }
+        }
+
         #endregion
 
 

@@ -114,6 +114,41 @@ namespace SpektarOdgovora
             base.PerformLayout();
         }
 
+        /// <summary>
+        /// Writes the number to the field of tempParametri that the title names, then closes. Text
+        /// that is not a number is refused and the dialog stays open.
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            double vrednost;
+            if (!double.TryParse(this.textBoxPodatak.Text, out vrednost))
+            {
+                MessageBox.Show("Upisani podatak nije broj.", this.Text);
+                return;
+            }
+            if (this.Text.StartsWith("dT"))
+            {
+                this.tempParametri.korakPeriodaOscilovanja = vrednost;
+            }
+            else if (this.Text.StartsWith("Tk"))
+            {
+                this.tempParametri.krajnjiPeriodOscilovanja = vrednost;
+            }
+            else if (this.Text.StartsWith("K"))
+            {
+                this.tempParametri.krutost = vrednost;
+            }
+            else if (this.Text.StartsWith("M"))
+            {
+                this.tempParametri.masa = vrednost;
+            }
+            else if (this.Text.StartsWith("ceta"))
+            {
+                this.tempParametri.kolicnikPrigusenja = vrednost;
+            }
+            this.Close();
+        }
+
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {

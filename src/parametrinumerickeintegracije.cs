@@ -90,6 +90,50 @@ private System.Threading.Thread radnaNit;
  void PrikaziDijalogZaUcitavanjeAkcelerograma() {new FormaAkcelerogram(this,rezultati).ShowDialog();
  }
 
+ void PrikaziDijalogZaSelektovaniAkcelerograma() {
+	FormaAkcelerogram dijalog=new FormaAkcelerogram(this,rezultati);
+	if (dajSelektovaniIndex>=0) dijalog.PrikaziZapis(nizZapisa[dajSelektovaniIndex] as Akcelerogram);
+	dijalog.ShowDialog();
+ }
+
+ /// <summary>
+ /// The record and its name are removed at the same index, so the list and nizZapisa stay aligned.
+ /// </summary>
+ internal void BrisiSelektovaniAkcelerogram() {
+	int indeks=dajSelektovaniIndex;
+	nizZapisa.RemoveAt(indeks);
+	comboBoxImeAkcelerograma.Items.RemoveAt(indeks);
+	if (comboBoxImeAkcelerograma.Items.Count>0) comboBoxImeAkcelerograma.SelectedIndex=0;
+	rezultati.PopuniPoljaNaFormi();
+ }
+
+ void PrikaziSpisakDinamickihKarakteristika() {new FormaSpisakDinamickihKarakteristika(this).ShowDialog();}
+
+ /// <summary>
+ /// Stops a run: the integrators write no more results, the worker thread is aborted and the
+ /// waiting click handler unlocks the form.
+ /// </summary>
+ public void PrekiniProracun() {
+	prekiniRad=true;
+	if (radnaNit!=null && radnaNit.IsAlive) radnaNit.Abort();
+	proracunTraje=false;
+ }
+
+ /// <summary>
+ /// Runs Proracun on the worker thread; the progress windows it made are closed there, whether the
+ /// run ends or is aborted.
+ /// </summary>
+ void ProracunURadnojNiti() {
+	try { Proracun(); }
+	finally {
+		foreach (PracenjeTokaProracuna pratilac in new PracenjeTokaProracuna[] {tempPratilacProracunaPeriodaOscilovanja,tempPratilacProracunaZapisa,tempPratilacProracunaJednogZapisa})
+			if (pratilac!=null) pratilac.Close();
+		tempPratilacProracunaPeriodaOscilovanja=null;
+		tempPratilacProracunaZapisa=null;
+		tempPratilacProracunaJednogZapisa=null;
+	}
+ }
+
  /// <summary>
  /// The records, the combo box names and the three per-period lists are all cleared together, so
  /// their indices stay aligned.
@@ -358,7 +402,7 @@ if (0<nizZapisa.Count) {
 		sbrz.TrimToSize();
 	} else {
 	if (j==1) {
-		spom.Add(Math.Abs(kolicnik2));
+		spom.Add(kolicnik2);
 		spom.TrimToSize();
 		tempIndex=1;
 		if (Math.Abs(maxpom)<Math.Abs(Convert.ToDouble(spom[tempIndex]))) {
@@ -1235,6 +1279,25 @@ if (0<nizZapisa.Count) {
 		    if (this.Height < 421) this.Height = 421;
 		 }	
 
+		private void buttonProracun_Click(object sender, System.EventArgs e) {
+			ZakljucajFormu(1);
+			buttonKljucZaFormu.Enabled=true;
+			foreach (Akcelerogram zapis in nizZapisa) zapis.BrisanjeRezultataProracuna();
+			prekiniRad=false;
+			proracunTraje=true;
+			threadDelegate=new System.Threading.ThreadStart(ProracunURadnojNiti);
+			radnaNit=new System.Threading.Thread(threadDelegate);
+			// STA, because Proracun opens dialogs; a background thread does not hold the program open.
+			radnaNit.SetApartmentState(System.Threading.ApartmentState.STA);
+			radnaNit.IsBackground=true;
+			radnaNit.Start();
+			while (proracunTraje) {
+				System.Windows.Forms.Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
+			ZakljucajFormu(2);
+			rezultati.PopuniPoljaNaFormi();
+			}
 		private void buttonUcitajAkcelerogram_Click(object sender, System.EventArgs e) {
 			PrikaziDijalogZaUcitavanjeAkcelerograma();
 			}

@@ -1,0 +1,138 @@
+namespace SpektarOdgovora
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.ExceptionServices;
+    using System.Runtime.InteropServices;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Dialog that writes the chosen integration method into the static tipNumerickeIntegracije.
+    /// </summary>
+    public class TipNumerickeIntegracije : Form
+    {
+        private Button button1;
+        private RadioButton radioButtonKorakPoKorak;
+        private RadioButton radioButtonNewmarkKonstantno;
+        private RadioButton radioButtonNewmarkLinearno;
+        private RadioButton radioButtonDuhamel;
+        private System.ComponentModel.Container components;
+
+        public TipNumerickeIntegracije()
+        {
+            try
+            {
+                this.InitializeComponent();
+            }
+            catch
+            {
+                this.Dispose(true);
+                throw;
+            }
+        }
+
+        private void InitializeComponent()
+        {
+            this.button1 = new Button();
+            this.radioButtonKorakPoKorak = new RadioButton();
+            this.radioButtonNewmarkKonstantno = new RadioButton();
+            this.radioButtonNewmarkLinearno = new RadioButton();
+            this.radioButtonDuhamel = new RadioButton();
+            base.SuspendLayout();
+            this.button1.Location = new Point(0xbd, 0x6a);
+            this.button1.Name = "button1";
+            this.button1.Size = new Size(0x6c, 0x17);
+            this.button1.TabIndex = 4;
+            this.button1.Text = "Prenesi podatak";
+            this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new EventHandler(this.button1_Click);
+            this.radioButtonKorakPoKorak.AutoSize = true;
+            this.radioButtonKorakPoKorak.Checked = true;
+            this.radioButtonKorakPoKorak.Location = new Point(13, 13);
+            this.radioButtonKorakPoKorak.Name = "radioButtonKorakPoKorak";
+            this.radioButtonKorakPoKorak.TabIndex = 0;
+            this.radioButtonKorakPoKorak.TabStop = true;
+            this.radioButtonKorakPoKorak.Text = "Korak po korak (centralne razlike)";
+            this.radioButtonKorakPoKorak.UseVisualStyleBackColor = true;
+            this.radioButtonNewmarkKonstantno.AutoSize = true;
+            this.radioButtonNewmarkKonstantno.Location = new Point(13, 0x24);
+            this.radioButtonNewmarkKonstantno.Name = "radioButtonNewmarkKonstantno";
+            this.radioButtonNewmarkKonstantno.TabIndex = 1;
+            this.radioButtonNewmarkKonstantno.Text = "Newmark - konstantno ubrzanje";
+            this.radioButtonNewmarkKonstantno.UseVisualStyleBackColor = true;
+            this.radioButtonNewmarkLinearno.AutoSize = true;
+            this.radioButtonNewmarkLinearno.Location = new Point(13, 0x3b);
+            this.radioButtonNewmarkLinearno.Name = "radioButtonNewmarkLinearno";
+            this.radioButtonNewmarkLinearno.TabIndex = 2;
+            this.radioButtonNewmarkLinearno.Text = "Newmark - linearno ubrzanje";
+            this.radioButtonNewmarkLinearno.UseVisualStyleBackColor = true;
+            this.radioButtonDuhamel.AutoSize = true;
+            this.radioButtonDuhamel.Location = new Point(13, 0x52);
+            this.radioButtonDuhamel.Name = "radioButtonDuhamel";
+            this.radioButtonDuhamel.TabIndex = 3;
+            this.radioButtonDuhamel.Text = "Duhamel";
+            this.radioButtonDuhamel.UseVisualStyleBackColor = true;
+            base.AutoScaleDimensions = new SizeF(6f, 13f);
+            base.AutoScaleMode = AutoScaleMode.Font;
+            base.ClientSize = new Size(0x135, 0x8d);
+            base.ControlBox = false;
+            base.Controls.Add(this.radioButtonDuhamel);
+            base.Controls.Add(this.radioButtonNewmarkLinearno);
+            base.Controls.Add(this.radioButtonNewmarkKonstantno);
+            base.Controls.Add(this.radioButtonKorakPoKorak);
+            base.Controls.Add(this.button1);
+            base.FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            base.Name = "TipNumerickeIntegracije";
+            base.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "Izbor tipa numericke integracije";
+            base.TopMost = true;
+            base.ResumeLayout(false);
+            base.PerformLayout();
+        }
+
+        /// <summary>
+        /// 0 central difference, 1 Newmark constant, 2 Newmark linear, 3 Duhamel, as Proracun reads it.
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            if (this.radioButtonKorakPoKorak.Checked)
+            {
+                ParametriNumerickeIntegracije.tipNumerickeIntegracije = 0;
+            }
+            else if (this.radioButtonNewmarkKonstantno.Checked)
+            {
+                ParametriNumerickeIntegracije.tipNumerickeIntegracije = 1;
+            }
+            else if (this.radioButtonNewmarkLinearno.Checked)
+            {
+                ParametriNumerickeIntegracije.tipNumerickeIntegracije = 2;
+            }
+            else
+            {
+                ParametriNumerickeIntegracije.tipNumerickeIntegracije = 3;
+            }
+            this.Close();
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            try
+            {
+                if (disposing)
+                {
+                    if (this.components != null)
+                    {
+                        this.components.Dispose();
+                    }
+                }
+            }
+            finally
+            {
+                base.Dispose(disposing);
+            }
+        }
+    }
+}

@@ -1,0 +1,160 @@
+namespace SpektarOdgovora
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.ExceptionServices;
+    using System.Runtime.InteropServices;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Dialog that chooses the progress windows of a run and the rates of the row window.
+    /// </summary>
+    public class UnosPodatakaUNitBrzinaPracenjaTokaProracuna : Form
+    {
+        public ParametriNumerickeIntegracije tempParametri;
+        private Button button1;
+        private CheckBox checkBoxPeriod;
+        private CheckBox checkBoxZapis;
+        private CheckBox checkBoxRedZapisa;
+        private Label label1;
+        private TextBox textBoxBrzinaMenjanjaProzora;
+        private Label label2;
+        private TextBox textBoxBrzinaUpisa;
+        private System.ComponentModel.Container components;
+
+        public UnosPodatakaUNitBrzinaPracenjaTokaProracuna(ParametriNumerickeIntegracije temp)
+        {
+            try
+            {
+                this.InitializeComponent();
+                this.tempParametri = temp;
+            }
+            catch
+            {
+                this.Dispose(true);
+                throw;
+            }
+        }
+
+        private void InitializeComponent()
+        {
+            this.button1 = new Button();
+            this.checkBoxPeriod = new CheckBox();
+            this.checkBoxZapis = new CheckBox();
+            this.checkBoxRedZapisa = new CheckBox();
+            this.label1 = new Label();
+            this.textBoxBrzinaMenjanjaProzora = new TextBox();
+            this.label2 = new Label();
+            this.textBoxBrzinaUpisa = new TextBox();
+            base.SuspendLayout();
+            this.checkBoxPeriod.AutoSize = true;
+            this.checkBoxPeriod.Checked = true;
+            this.checkBoxPeriod.Location = new Point(13, 13);
+            this.checkBoxPeriod.Name = "checkBoxPeriod";
+            this.checkBoxPeriod.TabIndex = 0;
+            this.checkBoxPeriod.Text = "Prati period oscilovanja";
+            this.checkBoxPeriod.UseVisualStyleBackColor = true;
+            this.checkBoxZapis.AutoSize = true;
+            this.checkBoxZapis.Checked = true;
+            this.checkBoxZapis.Location = new Point(13, 0x24);
+            this.checkBoxZapis.Name = "checkBoxZapis";
+            this.checkBoxZapis.TabIndex = 1;
+            this.checkBoxZapis.Text = "Prati zapis (akcelerogram)";
+            this.checkBoxZapis.UseVisualStyleBackColor = true;
+            this.checkBoxRedZapisa.AutoSize = true;
+            this.checkBoxRedZapisa.Location = new Point(13, 0x3b);
+            this.checkBoxRedZapisa.Name = "checkBoxRedZapisa";
+            this.checkBoxRedZapisa.TabIndex = 2;
+            this.checkBoxRedZapisa.Text = "Prati red u trenutnom zapisu";
+            this.checkBoxRedZapisa.UseVisualStyleBackColor = true;
+            this.label1.AutoSize = true;
+            this.label1.Location = new Point(13, 0x58);
+            this.label1.Name = "label1";
+            this.label1.Text = "Novi prozor za redove posle broja redova:";
+            this.textBoxBrzinaMenjanjaProzora.Location = new Point(0xf0, 0x55);
+            this.textBoxBrzinaMenjanjaProzora.Name = "textBoxBrzinaMenjanjaProzora";
+            this.textBoxBrzinaMenjanjaProzora.Size = new Size(0x45, 20);
+            this.textBoxBrzinaMenjanjaProzora.TabIndex = 3;
+            this.textBoxBrzinaMenjanjaProzora.Text = "1000";
+            this.textBoxBrzinaMenjanjaProzora.TextAlign = HorizontalAlignment.Right;
+            this.label2.AutoSize = true;
+            this.label2.Location = new Point(13, 0x70);
+            this.label2.Name = "label2";
+            this.label2.Text = "Upis rednog broja na svakih redova:";
+            this.textBoxBrzinaUpisa.Location = new Point(0xf0, 0x6d);
+            this.textBoxBrzinaUpisa.Name = "textBoxBrzinaUpisa";
+            this.textBoxBrzinaUpisa.Size = new Size(0x45, 20);
+            this.textBoxBrzinaUpisa.TabIndex = 4;
+            this.textBoxBrzinaUpisa.Text = "100";
+            this.textBoxBrzinaUpisa.TextAlign = HorizontalAlignment.Right;
+            this.button1.Location = new Point(0xc9, 0x8b);
+            this.button1.Name = "button1";
+            this.button1.Size = new Size(0x6c, 0x17);
+            this.button1.TabIndex = 5;
+            this.button1.Text = "Prenesi podatak";
+            this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new EventHandler(this.button1_Click);
+            base.AutoScaleDimensions = new SizeF(6f, 13f);
+            base.AutoScaleMode = AutoScaleMode.Font;
+            base.ClientSize = new Size(0x141, 0xae);
+            base.ControlBox = false;
+            base.Controls.Add(this.textBoxBrzinaUpisa);
+            base.Controls.Add(this.label2);
+            base.Controls.Add(this.textBoxBrzinaMenjanjaProzora);
+            base.Controls.Add(this.label1);
+            base.Controls.Add(this.checkBoxRedZapisa);
+            base.Controls.Add(this.checkBoxZapis);
+            base.Controls.Add(this.checkBoxPeriod);
+            base.Controls.Add(this.button1);
+            base.FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            base.Name = "UnosPodatakaUNitBrzinaPracenjaTokaProracuna";
+            base.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "Pracenje toka proracuna";
+            base.TopMost = true;
+            base.ResumeLayout(false);
+            base.PerformLayout();
+        }
+
+        /// <summary>
+        /// The write rate must be a whole number of at least 1, as Proracun divides by it. A field
+        /// that is not such a number is refused and the dialog stays open.
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            double brzinaMenjanja;
+            int brzinaUpisa;
+            if (!double.TryParse(this.textBoxBrzinaMenjanjaProzora.Text, out brzinaMenjanja) || !int.TryParse(this.textBoxBrzinaUpisa.Text, out brzinaUpisa) || brzinaUpisa < 1)
+            {
+                MessageBox.Show("Upisi broj za promenu prozora i ceo broj od najmanje 1 za upis.", this.Text);
+                return;
+            }
+            this.tempParametri.pratilacPromeneProlaskaKrozPerioda = this.checkBoxPeriod.Checked ? 1 : 0;
+            this.tempParametri.pratilacPromeneProlaskaKrozAkcelerograme = this.checkBoxZapis.Checked ? 1 : 0;
+            this.tempParametri.pratilacPromeneProlaskaKrozZapiseJednogAkcelerograma = this.checkBoxRedZapisa.Checked ? 1 : 0;
+            this.tempParametri.brzinaMenjanjaProzoraZaZapiseJednogAkcelerograma = brzinaMenjanja;
+            this.tempParametri.brzinaUpisaUProzorZaZapiseJednogAkcelerograma = brzinaUpisa;
+            this.Close();
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            try
+            {
+                if (disposing)
+                {
+                    if (this.components != null)
+                    {
+                        this.components.Dispose();
+                    }
+                }
+            }
+            finally
+            {
+                base.Dispose(disposing);
+            }
+        }
+    }
+}
