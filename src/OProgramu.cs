@@ -39,7 +39,7 @@ namespace SpektarOdgovora
             this.buttonIzlaz.Location = new Point(432, 368);
             this.buttonIzlaz.Name = "buttonIzlaz";
             this.buttonIzlaz.Size = new Size(75, 23);
-            this.buttonIzlaz.TabIndex = 1;
+            this.buttonIzlaz.TabIndex = 0;
             this.buttonIzlaz.Text = "Izlaz";
             this.buttonIzlaz.UseVisualStyleBackColor = true;
             this.buttonIzlaz.Click += new EventHandler(this.buttonIzlaz_Click);
@@ -51,7 +51,7 @@ namespace SpektarOdgovora
             this.textBoxOpis.ReadOnly = true;
             this.textBoxOpis.ScrollBars = ScrollBars.Vertical;
             this.textBoxOpis.Size = new Size(494, 345);
-            this.textBoxOpis.TabIndex = 0;
+            this.textBoxOpis.TabIndex = 1;
             this.textBoxOpis.WordWrap = true;
             this.textBoxOpis.Text =
                 "Program ucitava akcelerograme zemljotresa (zapise ubrzanja tla) i za niz perioda oscilovanja " +
@@ -93,7 +93,7 @@ namespace SpektarOdgovora
                 "\"Podesi standardni raspored prozora\".";
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(520, 400);
+            base.ClientSize = new Size(520, 412);
             base.ControlBox = false;
             base.Controls.Add(this.textBoxOpis);
             base.Controls.Add(this.buttonIzlaz);

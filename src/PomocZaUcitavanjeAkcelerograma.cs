@@ -38,7 +38,7 @@ namespace SpektarOdgovora
             this.buttonIzlaz.Location = new Point(432, 368);
             this.buttonIzlaz.Name = "buttonIzlaz";
             this.buttonIzlaz.Size = new Size(75, 23);
-            this.buttonIzlaz.TabIndex = 1;
+            this.buttonIzlaz.TabIndex = 0;
             this.buttonIzlaz.Text = "Izlaz";
             this.buttonIzlaz.UseVisualStyleBackColor = true;
             this.buttonIzlaz.Click += new EventHandler(this.buttonIzlaz_Click);
@@ -50,7 +50,7 @@ namespace SpektarOdgovora
             this.textBoxPomoc.ReadOnly = true;
             this.textBoxPomoc.ScrollBars = ScrollBars.Vertical;
             this.textBoxPomoc.Size = new Size(494, 345);
-            this.textBoxPomoc.TabIndex = 0;
+            this.textBoxPomoc.TabIndex = 1;
             this.textBoxPomoc.WordWrap = true;
             this.textBoxPomoc.Text =
                 "FORMAT DATOTEKE\r\n" +
@@ -81,7 +81,7 @@ namespace SpektarOdgovora
                 "1.0 ih ostavlja kakve jesu). Mnozilac mora biti broj.";
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(520, 400);
+            base.ClientSize = new Size(520, 412);
             base.ControlBox = false;
             base.Controls.Add(this.textBoxPomoc);
             base.Controls.Add(this.buttonIzlaz);

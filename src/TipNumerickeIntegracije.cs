@@ -76,7 +76,7 @@ namespace SpektarOdgovora
             this.radioButtonDuhamel.UseVisualStyleBackColor = true;
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x135, 0x8d);
+            base.ClientSize = new Size(0x135, 0x99);
             base.ControlBox = false;
             base.Controls.Add(this.radioButtonDuhamel);
             base.Controls.Add(this.radioButtonNewmarkLinearno);

@@ -98,7 +98,7 @@ namespace SpektarOdgovora
             this.button1.Click += new EventHandler(this.button1_Click);
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x141, 0xae);
+            base.ClientSize = new Size(0x141, 0xba);
             base.ControlBox = false;
             base.Controls.Add(this.textBoxBrzinaUpisa);
             base.Controls.Add(this.label2);

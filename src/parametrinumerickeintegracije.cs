@@ -1291,12 +1291,17 @@ if (0<nizZapisa.Count) {
 			radnaNit.SetApartmentState(System.Threading.ApartmentState.STA);
 			radnaNit.IsBackground=true;
 			radnaNit.Start();
-			while (proracunTraje) {
-				System.Windows.Forms.Application.DoEvents();
-				System.Threading.Thread.Sleep(20);
-			}
-			ZakljucajFormu(2);
-			rezultati.PopuniPoljaNaFormi();
+			// The window stays responsive while the timer waits for the run to end or be interrupted.
+			// A nested DoEvents loop would, under Mono, take the quit message of an exit made during
+			// the run, and the program would not end.
+			System.Windows.Forms.Timer cekanje=new System.Windows.Forms.Timer {Interval=50};
+			cekanje.Tick+=delegate {
+				if (proracunTraje || IsDisposed) return;
+				cekanje.Dispose();
+				ZakljucajFormu(2);
+				rezultati.PopuniPoljaNaFormi();
+			};
+			cekanje.Start();
 			}
 		private void buttonUcitajAkcelerogram_Click(object sender, System.EventArgs e) {
 			PrikaziDijalogZaUcitavanjeAkcelerograma();

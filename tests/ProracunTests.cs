@@ -115,14 +115,17 @@ namespace Tests
             {
                 ParametriNumerickeIntegracije.nizZapisa.AddRange(new[] { StepUbrzanja(), StepUbrzanja() });
 
-                var naslovi = Pomoc.OdgovoriNaDijaloge(() => Pomoc.Klikni(parametri, "buttonProracun_Click"));
-                Application.DoEvents();
+                Button proracun = Pomoc.Polje<Button>(parametri, "buttonProracun");
+                var naslovi = Pomoc.OdgovoriNaDijaloge(() =>
+                {
+                    Pomoc.Klikni(parametri, "buttonProracun_Click");
+                    while (!proracun.Enabled) Application.DoEvents();
+                });
 
                 Assert.Equal(new[] { "dT[s] - korak proracuna perioda oscilovanja", "Tk[s] - krajnji period oscilovanja", "K[kN/m] - krutost",
                                      "M[t] - masa u tonama", "ceta - kolicnik prigusenja", "Izbor tipa promene perioda oscilovanja",
                                      "Izbor tipa numericke integracije", "Pracenje toka proracuna" }, naslovi);
                 Assert.DoesNotContain(Application.OpenForms.OfType<PracenjeTokaProracuna>(), f => f.Visible);
-                Assert.True(Pomoc.Polje<Button>(parametri, "buttonProracun").Enabled);
                 foreach (Akcelerogram zapis in ParametriNumerickeIntegracije.nizZapisa)
                 {
                     int n = zapis.DajBrojPeriodOscilovanja();
