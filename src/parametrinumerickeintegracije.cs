@@ -111,7 +111,7 @@ private System.Threading.Thread radnaNit;
 
  /// <summary>
  /// Stops a run: the integrators write no more results, the worker thread is aborted and the
- /// waiting click handler unlocks the form.
+ /// timer of buttonProracun_Click unlocks the form.
  /// </summary>
  public void PrekiniProracun() {
 	prekiniRad=true;

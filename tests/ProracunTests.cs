@@ -119,12 +119,14 @@ namespace Tests
                 var naslovi = Pomoc.OdgovoriNaDijaloge(() =>
                 {
                     Pomoc.Klikni(parametri, "buttonProracun_Click");
-                    while (!proracun.Enabled) Application.DoEvents();
+                    var sat = System.Diagnostics.Stopwatch.StartNew();
+                    while (!proracun.Enabled && sat.Elapsed.TotalSeconds < 60) Application.DoEvents();
                 });
 
                 Assert.Equal(new[] { "dT[s] - korak proracuna perioda oscilovanja", "Tk[s] - krajnji period oscilovanja", "K[kN/m] - krutost",
                                      "M[t] - masa u tonama", "ceta - kolicnik prigusenja", "Izbor tipa promene perioda oscilovanja",
                                      "Izbor tipa numericke integracije", "Pracenje toka proracuna" }, naslovi);
+                Assert.True(proracun.Enabled);
                 Assert.DoesNotContain(Application.OpenForms.OfType<PracenjeTokaProracuna>(), f => f.Visible);
                 foreach (Akcelerogram zapis in ParametriNumerickeIntegracije.nizZapisa)
                 {
