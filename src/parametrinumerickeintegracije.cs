@@ -1291,12 +1291,13 @@ if (0<nizZapisa.Count) {
 			radnaNit.SetApartmentState(System.Threading.ApartmentState.STA);
 			radnaNit.IsBackground=true;
 			radnaNit.Start();
-			// The window stays responsive while the timer waits for the run to end or be interrupted.
+			// The window stays responsive while the timer waits for the run to end or be interrupted,
+			// and for the worker thread to have closed its progress windows.
 			// A nested DoEvents loop would, under Mono, take the quit message of an exit made during
 			// the run, and the program would not end.
 			System.Windows.Forms.Timer cekanje=new System.Windows.Forms.Timer {Interval=50};
 			cekanje.Tick+=delegate {
-				if (proracunTraje || IsDisposed) return;
+				if (proracunTraje || radnaNit.IsAlive || IsDisposed) return;
 				cekanje.Dispose();
 				ZakljucajFormu(2);
 				rezultati.PopuniPoljaNaFormi();

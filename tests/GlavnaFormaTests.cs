@@ -40,17 +40,19 @@ namespace Tests
         }
 
         [Fact]
-        public void OpisRadaProgramaSeOtvaraDvaPutaZaredom()
+        public void OpisRadaProgramaSeOtvaraDvaPutaZaredomAPomocIzDijalogaZaUcitavanje()
         {
-            using (GlavnaForma glavna = Pomoc.NovaGlavnaForma(out _, out _))
+            using (GlavnaForma glavna = Pomoc.NovaGlavnaForma(out var parametri, out var rezultati))
+            using (FormaAkcelerogram dijalog = new FormaAkcelerogram(parametri, rezultati))
             {
                 var naslovi = Pomoc.OdgovoriNaDijaloge(() =>
                 {
                     Pomoc.Klikni(glavna, "opisRadaProgramaToolStripMenuItem_Click");
                     Pomoc.Klikni(glavna, "opisRadaProgramaToolStripMenuItem_Click");
+                    Pomoc.Klikni(dijalog, "buttonPomocZaUcitavanjeAkcelerograma_Click");
                 });
 
-                Assert.Equal(new[] { "Opis rada programa", "Opis rada programa" }, naslovi);
+                Assert.Equal(new[] { "Opis rada programa", "Opis rada programa", "Pomoc za ucitavanje akcelerograma" }, naslovi);
             }
         }
     }
