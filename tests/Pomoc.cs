@@ -62,9 +62,10 @@ namespace Tests
         /// <summary>
         /// Runs radnja while a timer answers each modal dialog that opens, on the dialog's own
         /// thread: "Prenesi podatak" or "Izlaz" where the dialog has it, else the dialog is closed.
+        /// upis gives, for a dialog's title, the text to put in its text box first (null: none).
         /// Returns the titles of the dialogs in the order they opened.
         /// </summary>
-        public static List<string> OdgovoriNaDijaloge(Action radnja)
+        public static List<string> OdgovoriNaDijaloge(Action radnja, Func<string, string> upis = null)
         {
             List<string> naslovi = new List<string>();
             HashSet<Form> otvoreni = new HashSet<Form>();
@@ -81,6 +82,8 @@ namespace Tests
                         naslovi.Add(f.Text);
                         f.BeginInvoke((MethodInvoker)(() =>
                         {
+                            TextBox polje = f.Controls.OfType<TextBox>().FirstOrDefault();
+                            if (polje != null && upis?.Invoke(f.Text) != null) polje.Text = upis(f.Text);
                             Button dugme = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Prenesi podatak" || b.Text == "Izlaz");
                             if (dugme != null) dugme.PerformClick(); else f.Close();
                             lock (otvoreni) otvoreni.Remove(f);

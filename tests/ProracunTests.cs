@@ -121,7 +121,7 @@ namespace Tests
                     Pomoc.Klikni(parametri, "buttonProracun_Click");
                     var sat = System.Diagnostics.Stopwatch.StartNew();
                     while (!proracun.Enabled && sat.Elapsed.TotalSeconds < 60) Application.DoEvents();
-                });
+                }, naslov => naslov.StartsWith("Tk") ? Convert.ToString(0.5) : null);
 
                 Assert.Equal(new[] { "dT[s] - korak proracuna perioda oscilovanja", "Tk[s] - krajnji period oscilovanja", "K[kN/m] - krutost",
                                      "M[t] - masa u tonama", "ceta - kolicnik prigusenja", "Izbor tipa promene perioda oscilovanja",
@@ -133,7 +133,7 @@ namespace Tests
                     int n = zapis.DajBrojPeriodOscilovanja();
                     Assert.Equal(ParametriNumerickeIntegracije.spisakMasa.Count, n);
                     Assert.Equal(0.1, zapis.DajPeriodOscilovanja(0));
-                    Assert.True(zapis.DajPeriodOscilovanja(n - 1) <= 4.0 && zapis.DajPeriodOscilovanja(n - 1) + 0.1 > 4.0);
+                    Assert.True(zapis.DajPeriodOscilovanja(n - 1) <= 0.5 && zapis.DajPeriodOscilovanja(n - 1) + 0.1 > 0.5);
                 }
             }
         }
