@@ -134,11 +134,12 @@ namespace SpektarOdgovora
         /// </summary>
         public void PopuniPodatke()
         {
+            const string red = "{0,6}{1,22}{2,22}{3,22}";
             System.Text.StringBuilder spisak = new System.Text.StringBuilder();
-            spisak.AppendLine(string.Format("{0,6}{1,22}{2,22}{3,22}", "Br.", "K[kN/m]", "M[t]", "C[kNs/m]"));
+            spisak.AppendLine(string.Format(red, "Br.", "K[kN/m]", "M[t]", "C[kNs/m]"));
             for (int i = 0; i < ParametriNumerickeIntegracije.spisakKrutosti.Count; i++)
             {
-                spisak.AppendLine(string.Format("{0,6}{1,22}{2,22}{3,22}", i + 1, ParametriNumerickeIntegracije.spisakKrutosti[i], ParametriNumerickeIntegracije.spisakMasa[i], ParametriNumerickeIntegracije.spisakPrigusenja[i]));
+                spisak.AppendLine(string.Format(red, i + 1, ParametriNumerickeIntegracije.spisakKrutosti[i], ParametriNumerickeIntegracije.spisakMasa[i], ParametriNumerickeIntegracije.spisakPrigusenja[i]));
             }
             this.textBoxSpisakKarakteristika.Text = spisak.ToString();
         }

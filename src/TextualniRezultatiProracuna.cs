@@ -61,8 +61,12 @@ namespace SpektarOdgovora
             {
                 this.comboBoxImeAkcelerograma.Items.Add(zapis.DajImeAkcelerograma());
             }
+            // Leaving -1 after Clear, a chosen index raises SelectedIndexChanged, which shows the table.
             this.comboBoxImeAkcelerograma.SelectedIndex = indeks;
-            this.PrikaziIzabraniZapis();
+            if (indeks < 0)
+            {
+                this.PrikaziIzabraniZapis();
+            }
         }
 
         private void PrikaziIzabraniZapis()
