@@ -186,7 +186,8 @@ void Proracun () {
 	// Duhamel. Any other type runs no period.
 	switch (tipNumerickeIntegracije) {
 		// This guard makes the do-while run zero times when the start period exceeds the end.
-		// Periods are built by repeated addition, so the last value can carry rounding error.
+		// Periods are built by repeated addition; the loop end allows a millionth of dT past Tk, so
+		// the rounding error of the sum does not drop Tk when Tk lies on the dT grid from To.
 		case 0 : if (trenutniPeriodOscilovanja<=krajnjiPeriodOscilovanja){
 					do {
 					    // The window is closed and reopened once the pass counter reaches |rate|.
@@ -205,7 +206,7 @@ void Proracun () {
 								}
 					    IntegracijaKorakPoKorak(trenutniPeriodOscilovanja);
 					    trenutniPeriodOscilovanja=korakPeriodaOscilovanja+trenutniPeriodOscilovanja;
-					} while (trenutniPeriodOscilovanja<=krajnjiPeriodOscilovanja);
+					} while (trenutniPeriodOscilovanja<=krajnjiPeriodOscilovanja+korakPeriodaOscilovanja*1e-6);
 				}
 				break;
 		case 1 : if (trenutniPeriodOscilovanja<=krajnjiPeriodOscilovanja){
@@ -223,7 +224,7 @@ void Proracun () {
 							}
 					    NewmarkAKonst(trenutniPeriodOscilovanja);
 					    trenutniPeriodOscilovanja=korakPeriodaOscilovanja+trenutniPeriodOscilovanja;
-					} while (trenutniPeriodOscilovanja<=krajnjiPeriodOscilovanja);
+					} while (trenutniPeriodOscilovanja<=krajnjiPeriodOscilovanja+korakPeriodaOscilovanja*1e-6);
 				}
 				break;
 		case 2 : if (trenutniPeriodOscilovanja<=krajnjiPeriodOscilovanja){
@@ -242,7 +243,7 @@ void Proracun () {
    					    NewmarkALin(trenutniPeriodOscilovanja);
 					    trenutniPeriodOscilovanja=korakPeriodaOscilovanja+trenutniPeriodOscilovanja;
 
-					} while (trenutniPeriodOscilovanja<=krajnjiPeriodOscilovanja); }
+					} while (trenutniPeriodOscilovanja<=krajnjiPeriodOscilovanja+korakPeriodaOscilovanja*1e-6); }
 				break;
 		case 3 : if (trenutniPeriodOscilovanja<=krajnjiPeriodOscilovanja){
 					do {
@@ -260,7 +261,7 @@ void Proracun () {
 					    Duhamel(trenutniPeriodOscilovanja);
    					    trenutniPeriodOscilovanja=korakPeriodaOscilovanja+trenutniPeriodOscilovanja;
 
-					} while (trenutniPeriodOscilovanja<=krajnjiPeriodOscilovanja);} 
+					} while (trenutniPeriodOscilovanja<=krajnjiPeriodOscilovanja+korakPeriodaOscilovanja*1e-6);} 
 				break;
 		}
 	// The flag is cleared only after every period and record has been processed.

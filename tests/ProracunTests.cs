@@ -121,7 +121,7 @@ namespace Tests
                     Pomoc.Klikni(parametri, "buttonProracun_Click");
                     var sat = System.Diagnostics.Stopwatch.StartNew();
                     while (!proracun.Enabled && sat.Elapsed.TotalSeconds < 60) Application.DoEvents();
-                }, naslov => naslov.StartsWith("Tk") ? Convert.ToString(0.5) : null);
+                }, naslov => naslov.StartsWith("Tk") ? Convert.ToString(1.5) : null);
 
                 Assert.Equal(new[] { "dT[s] - korak proracuna perioda oscilovanja", "Tk[s] - krajnji period oscilovanja", "K[kN/m] - krutost",
                                      "M[t] - masa u tonama", "ceta - kolicnik prigusenja", "Izbor tipa promene perioda oscilovanja",
@@ -130,10 +130,10 @@ namespace Tests
                 Assert.DoesNotContain(Application.OpenForms.OfType<PracenjeTokaProracuna>(), f => f.Visible);
                 foreach (Akcelerogram zapis in ParametriNumerickeIntegracije.nizZapisa)
                 {
-                    int n = zapis.DajBrojPeriodOscilovanja();
-                    Assert.Equal(ParametriNumerickeIntegracije.spisakMasa.Count, n);
+                    Assert.Equal(15, zapis.DajBrojPeriodOscilovanja());
+                    Assert.Equal(15, ParametriNumerickeIntegracije.spisakMasa.Count);
                     Assert.Equal(0.1, zapis.DajPeriodOscilovanja(0));
-                    Assert.True(zapis.DajPeriodOscilovanja(n - 1) <= 0.5 && zapis.DajPeriodOscilovanja(n - 1) + 0.1 > 0.5);
+                    Assert.Equal(1.5, zapis.DajPeriodOscilovanja(14), 9);
                 }
             }
         }
