@@ -120,7 +120,7 @@ namespace Tests
                 {
                     Pomoc.Klikni(parametri, "buttonProracun_Click");
                     var sat = System.Diagnostics.Stopwatch.StartNew();
-                    while (!proracun.Enabled && sat.Elapsed.TotalSeconds < 60) Application.DoEvents();
+                    while (!proracun.Enabled && sat.Elapsed.TotalSeconds < 60) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
                 }, naslov => naslov.StartsWith("Tk") ? Convert.ToString(1.5) : null);
 
                 Assert.Equal(new[] { "dT[s] - korak proracuna perioda oscilovanja", "Tk[s] - krajnji period oscilovanja", "K[kN/m] - krutost",
