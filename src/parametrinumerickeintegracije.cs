@@ -120,17 +120,20 @@ private System.Threading.Thread radnaNit;
  }
 
  /// <summary>
- /// Runs Proracun on the worker thread; the progress windows it made are closed there, whether the
- /// run ends or is aborted.
+ /// Runs Proracun on the worker thread; its progress windows are closed on the form's thread,
+ /// whether the run ends or is aborted.
  /// </summary>
  void ProracunURadnojNiti() {
 	try { Proracun(); }
 	finally {
+		// After an exit during the run the form, and with it every window, may already be gone.
+		try { Invoke((System.Windows.Forms.MethodInvoker)delegate {
 		foreach (PracenjeTokaProracuna pratilac in new PracenjeTokaProracuna[] {tempPratilacProracunaPeriodaOscilovanja,tempPratilacProracunaZapisa,tempPratilacProracunaJednogZapisa})
 			if (pratilac!=null) pratilac.Close();
 		tempPratilacProracunaPeriodaOscilovanja=null;
 		tempPratilacProracunaZapisa=null;
 		tempPratilacProracunaJednogZapisa=null;
+		}); } catch (InvalidOperationException) {}
 	}
  }
 
@@ -146,6 +149,8 @@ private System.Threading.Thread radnaNit;
 		     spisakPrigusenja.Clear();}
 
 void Proracun () {
+	// The dialogs, like every window of the run, are made and shown on the form's own thread.
+	Invoke((System.Windows.Forms.MethodInvoker)delegate {
 	pocetniPeriodOscilovanja=System.Convert.ToDouble(textBoxPocetniPeriodOscilovanja.Text);
 	new UnosPodatakaUNit(this) {NamestiTitl="dT[s] - korak proracuna perioda oscilovanja",
 				    PodesiVrednostTexta="0.1",
@@ -167,6 +172,7 @@ void Proracun () {
 	brzinaMenjanjaProzoraZaPeriode=0.0;
 	brzinaMenjanjaProzoraZaAkcelerograme=0.0;
 	new UnosPodatakaUNitBrzinaPracenjaTokaProracuna(this).ShowDialog();
+	});
 
 	// Only the start period comes from the read-only text box. Step, end, k, m, ζ, period-change
 	// type, method and progress rates are filled in by the dialogs above, through this form or
@@ -178,9 +184,11 @@ void Proracun () {
 	// Each progress window is opened only when its tracking flag is 1. The loops below touch a
 	// window only under that same flag, so the window fields are used only when they were created
 	// here.
+	Invoke((System.Windows.Forms.MethodInvoker)delegate {
 	if (pratilacPromeneProlaskaKrozPerioda==1) {tempPratilacProracunaPeriodaOscilovanja=new PracenjeTokaProracuna(rezultati,1); tempPratilacProracunaPeriodaOscilovanja.Show();}
 	if (pratilacPromeneProlaskaKrozAkcelerograme==1) {tempPratilacProracunaZapisa=new PracenjeTokaProracuna(rezultati,2); tempPratilacProracunaZapisa.Show();}
 	if (pratilacPromeneProlaskaKrozZapiseJednogAkcelerograma==1) {tempPratilacProracunaJednogZapisa=new PracenjeTokaProracuna(rezultati,3); tempPratilacProracunaJednogZapisa.Show();} 
+	});
 	// The four branches differ only in the integrator called: 0 is step by step central
 	// difference, 1 is Newmark constant acceleration, 2 is Newmark linear acceleration, 3 is
 	// Duhamel. Any other type runs no period.
@@ -195,13 +203,17 @@ void Proracun () {
 					    // recreated on every pass.
 					    if (pratilacPromeneProlaskaKrozPerioda==1) {if (brojProlazakaKrozPeriode>=Math.Abs(brzinaMenjanjaProzoraZaPeriode)) {
 											   brojProlazakaKrozPeriode=0.0;
+											   Invoke((System.Windows.Forms.MethodInvoker)delegate {
 											   tempPratilacProracunaPeriodaOscilovanja.Close();
 											   tempPratilacProracunaPeriodaOscilovanja=new PracenjeTokaProracuna(rezultati,1);
 											   tempPratilacProracunaPeriodaOscilovanja.Show();
+											   });
 
 											  }
+							      Invoke((System.Windows.Forms.MethodInvoker)delegate {
 							      tempPratilacProracunaPeriodaOscilovanja.SetBounds(10,100,200,65);
 							      tempPratilacProracunaPeriodaOscilovanja.UpisiTrenutnuVrednost=System.Convert.ToString(trenutniPeriodOscilovanja);
+							      });
 							      brojProlazakaKrozPeriode=brojProlazakaKrozPeriode+1.0;
 								}
 					    IntegracijaKorakPoKorak(trenutniPeriodOscilovanja);
@@ -213,13 +225,17 @@ void Proracun () {
 					do {
 					    if (pratilacPromeneProlaskaKrozPerioda==1) {if (brojProlazakaKrozPeriode>=Math.Abs(brzinaMenjanjaProzoraZaPeriode)) {
 											   brojProlazakaKrozPeriode=0.0;
+											   Invoke((System.Windows.Forms.MethodInvoker)delegate {
 											   tempPratilacProracunaPeriodaOscilovanja.Close();
 											   tempPratilacProracunaPeriodaOscilovanja=new PracenjeTokaProracuna(rezultati,1);
 											   tempPratilacProracunaPeriodaOscilovanja.Show();
+											   });
 
 											  }
+							      Invoke((System.Windows.Forms.MethodInvoker)delegate {
 							      tempPratilacProracunaPeriodaOscilovanja.SetBounds(10,100,200,65);
 							      tempPratilacProracunaPeriodaOscilovanja.UpisiTrenutnuVrednost=System.Convert.ToString(trenutniPeriodOscilovanja);
+							      });
 							      brojProlazakaKrozPeriode=brojProlazakaKrozPeriode+1.0;
 							}
 					    NewmarkAKonst(trenutniPeriodOscilovanja);
@@ -231,13 +247,17 @@ void Proracun () {
 					do {
 					    if (pratilacPromeneProlaskaKrozPerioda==1) {if (brojProlazakaKrozPeriode>=Math.Abs(brzinaMenjanjaProzoraZaPeriode)) {
 											   brojProlazakaKrozPeriode=0.0;
+											   Invoke((System.Windows.Forms.MethodInvoker)delegate {
 											   tempPratilacProracunaPeriodaOscilovanja.Close();
 											   tempPratilacProracunaPeriodaOscilovanja=new PracenjeTokaProracuna(rezultati,1);
 											   tempPratilacProracunaPeriodaOscilovanja.Show();
+											   });
 
 											  }
+							      Invoke((System.Windows.Forms.MethodInvoker)delegate {
 							      tempPratilacProracunaPeriodaOscilovanja.SetBounds(10,100,200,65);
 							      tempPratilacProracunaPeriodaOscilovanja.UpisiTrenutnuVrednost=System.Convert.ToString(trenutniPeriodOscilovanja);
+							      });
 							      brojProlazakaKrozPeriode=brojProlazakaKrozPeriode+1.0;
 							}
    					    NewmarkALin(trenutniPeriodOscilovanja);
@@ -249,13 +269,17 @@ void Proracun () {
 					do {
 					    if (pratilacPromeneProlaskaKrozPerioda==1) {if (brojProlazakaKrozPeriode>=Math.Abs(brzinaMenjanjaProzoraZaPeriode)) {
 											   brojProlazakaKrozPeriode=0.0;
+											   Invoke((System.Windows.Forms.MethodInvoker)delegate {
 											   tempPratilacProracunaPeriodaOscilovanja.Close();
 											   tempPratilacProracunaPeriodaOscilovanja=new PracenjeTokaProracuna(rezultati,1);
 											   tempPratilacProracunaPeriodaOscilovanja.Show();
+											   });
 
 											  }
+							      Invoke((System.Windows.Forms.MethodInvoker)delegate {
 							      tempPratilacProracunaPeriodaOscilovanja.SetBounds(10,100,200,65);
 							      tempPratilacProracunaPeriodaOscilovanja.UpisiTrenutnuVrednost=System.Convert.ToString(trenutniPeriodOscilovanja);
+							      });
 							      brojProlazakaKrozPeriode=brojProlazakaKrozPeriode+1.0;
 							}
 					    Duhamel(trenutniPeriodOscilovanja);
@@ -335,13 +359,17 @@ if (0<nizZapisa.Count) {
 	do {
             if (pratilacPromeneProlaskaKrozAkcelerograme==1) {if (brojProlazakaKrozAkcelerograme>=Math.Abs(brzinaMenjanjaProzoraZaAkcelerograme)) {
 											   brojProlazakaKrozAkcelerograme=0.0;
+											   Invoke((System.Windows.Forms.MethodInvoker)delegate {
 											   tempPratilacProracunaZapisa.Close();
 											   tempPratilacProracunaZapisa=new PracenjeTokaProracuna(rezultati,2);
 											   tempPratilacProracunaZapisa.Show();
+											   });
 
 											  }
+			      Invoke((System.Windows.Forms.MethodInvoker)delegate {
 			      tempPratilacProracunaZapisa.SetBounds(10,200,200,65);
 			      tempPratilacProracunaZapisa.UpisiTrenutnuVrednost=System.Convert.ToString(i+1);
+			      });
 			      brojProlazakaKrozAkcelerograme=brojProlazakaKrozAkcelerograme+1.0;
 				}
 	maxpom=0.0; vrmaxpom=0.0;
@@ -380,15 +408,17 @@ if (0<nizZapisa.Count) {
 	do {
 		if (pratilacPromeneProlaskaKrozZapiseJednogAkcelerograma==1) {if (brojProlazakaKrozJedanAkcelerogram>=Math.Abs(brzinaMenjanjaProzoraZaZapiseJednogAkcelerograma)) {
 											   brojProlazakaKrozJedanAkcelerogram=0.0;
+											   Invoke((System.Windows.Forms.MethodInvoker)delegate {
 											   tempPratilacProracunaJednogZapisa.Close();
 											   tempPratilacProracunaJednogZapisa=new PracenjeTokaProracuna(rezultati,3);
 											   tempPratilacProracunaJednogZapisa.Show();
+											   });
 
 											  }
 			            // The counter value is written only on every n-th sample, where n is the
 			            // rounded write rate.
-			            if ((j%Convert.ToInt32(brzinaUpisaUProzorZaZapiseJednogAkcelerograma))==0) { tempPratilacProracunaJednogZapisa.SetBounds(10,300,200,65);
-												     tempPratilacProracunaJednogZapisa.UpisiTrenutnuVrednost=Convert.ToString(j+1);}
+			            if ((j%Convert.ToInt32(brzinaUpisaUProzorZaZapiseJednogAkcelerograma))==0) Invoke((System.Windows.Forms.MethodInvoker)delegate { tempPratilacProracunaJednogZapisa.SetBounds(10,300,200,65);
+												     tempPratilacProracunaJednogZapisa.UpisiTrenutnuVrednost=Convert.ToString(j+1);});
 			      brojProlazakaKrozJedanAkcelerogram=brojProlazakaKrozJedanAkcelerogram+1.0;
 				}
 	if (j==0) {
@@ -547,13 +577,17 @@ if (0<nizZapisa.Count) {
 	do {
 	if (pratilacPromeneProlaskaKrozAkcelerograme==1) {if (brojProlazakaKrozAkcelerograme>=Math.Abs(brzinaMenjanjaProzoraZaAkcelerograme)) {
 											   brojProlazakaKrozAkcelerograme=0.0;
+											   Invoke((System.Windows.Forms.MethodInvoker)delegate {
 											   tempPratilacProracunaZapisa.Close();
 											   tempPratilacProracunaZapisa=new PracenjeTokaProracuna(rezultati,2);
 											   tempPratilacProracunaZapisa.Show();
+											   });
 
 											  }
+			      Invoke((System.Windows.Forms.MethodInvoker)delegate {
 			      tempPratilacProracunaZapisa.SetBounds(10,200,200,65);
 			      tempPratilacProracunaZapisa.UpisiTrenutnuVrednost=System.Convert.ToString(i+1);
+			      });
 			      brojProlazakaKrozAkcelerograme=brojProlazakaKrozAkcelerograme+1.0;
 				}
 	maxpom=0.0; vrmaxpom=0.0;
@@ -591,13 +625,15 @@ if (0<nizZapisa.Count) {
 	do {
 	if (pratilacPromeneProlaskaKrozZapiseJednogAkcelerograma==1) {if (brojProlazakaKrozJedanAkcelerogram>=Math.Abs(brzinaMenjanjaProzoraZaZapiseJednogAkcelerograma)) {
 											   brojProlazakaKrozJedanAkcelerogram=0.0;
+											   Invoke((System.Windows.Forms.MethodInvoker)delegate {
 											   tempPratilacProracunaJednogZapisa.Close();
 											   tempPratilacProracunaJednogZapisa=new PracenjeTokaProracuna(rezultati,3);
 											   tempPratilacProracunaJednogZapisa.Show();
+											   });
 
 											  }
-			            if ((j%Convert.ToInt32(brzinaUpisaUProzorZaZapiseJednogAkcelerograma))==0) { tempPratilacProracunaJednogZapisa.SetBounds(10,300,200,65);
-												     tempPratilacProracunaJednogZapisa.UpisiTrenutnuVrednost=Convert.ToString(j+1);}
+			            if ((j%Convert.ToInt32(brzinaUpisaUProzorZaZapiseJednogAkcelerograma))==0) Invoke((System.Windows.Forms.MethodInvoker)delegate { tempPratilacProracunaJednogZapisa.SetBounds(10,300,200,65);
+												     tempPratilacProracunaJednogZapisa.UpisiTrenutnuVrednost=Convert.ToString(j+1);});
 			      brojProlazakaKrozJedanAkcelerogram=brojProlazakaKrozJedanAkcelerogram+1.0;
 				}
 	if (j==0) {
@@ -735,13 +771,17 @@ if (0<nizZapisa.Count) {
 	do {
             if (pratilacPromeneProlaskaKrozAkcelerograme==1) {if (brojProlazakaKrozAkcelerograme>=Math.Abs(brzinaMenjanjaProzoraZaAkcelerograme)) {
 											   brojProlazakaKrozAkcelerograme=0.0;
+											   Invoke((System.Windows.Forms.MethodInvoker)delegate {
 											   tempPratilacProracunaZapisa.Close();
 											   tempPratilacProracunaZapisa=new PracenjeTokaProracuna(rezultati,2);
 											   tempPratilacProracunaZapisa.Show();
+											   });
 
 											  }
+			      Invoke((System.Windows.Forms.MethodInvoker)delegate {
 			      tempPratilacProracunaZapisa.SetBounds(10,200,200,65);
 			      tempPratilacProracunaZapisa.UpisiTrenutnuVrednost=System.Convert.ToString(i+1);
+			      });
 			      brojProlazakaKrozAkcelerograme=brojProlazakaKrozAkcelerograme+1.0;
 				}
 	maxpom=0.0; vrmaxpom=0.0;
@@ -778,13 +818,15 @@ if (0<nizZapisa.Count) {
 	do {
 	if (pratilacPromeneProlaskaKrozZapiseJednogAkcelerograma==1) {if (brojProlazakaKrozJedanAkcelerogram>=Math.Abs(brzinaMenjanjaProzoraZaZapiseJednogAkcelerograma)) {
 											   brojProlazakaKrozJedanAkcelerogram=0.0;
+											   Invoke((System.Windows.Forms.MethodInvoker)delegate {
 											   tempPratilacProracunaJednogZapisa.Close();
 											   tempPratilacProracunaJednogZapisa=new PracenjeTokaProracuna(rezultati,3);
 											   tempPratilacProracunaJednogZapisa.Show();
+											   });
 
 											  }
-			            if ((j%Convert.ToInt32(brzinaUpisaUProzorZaZapiseJednogAkcelerograma))==0) { tempPratilacProracunaJednogZapisa.SetBounds(10,300,200,65);
-												     tempPratilacProracunaJednogZapisa.UpisiTrenutnuVrednost=Convert.ToString(j+1);}
+			            if ((j%Convert.ToInt32(brzinaUpisaUProzorZaZapiseJednogAkcelerograma))==0) Invoke((System.Windows.Forms.MethodInvoker)delegate { tempPratilacProracunaJednogZapisa.SetBounds(10,300,200,65);
+												     tempPratilacProracunaJednogZapisa.UpisiTrenutnuVrednost=Convert.ToString(j+1);});
 			      brojProlazakaKrozJedanAkcelerogram=brojProlazakaKrozJedanAkcelerogram+1.0;
 				}
 	if (j==0) {
@@ -923,13 +965,17 @@ if (0<nizZapisa.Count) {
 	do {
             if (pratilacPromeneProlaskaKrozAkcelerograme==1) {if (brojProlazakaKrozAkcelerograme>=Math.Abs(brzinaMenjanjaProzoraZaAkcelerograme)) {
 											   brojProlazakaKrozAkcelerograme=0.0;
+											   Invoke((System.Windows.Forms.MethodInvoker)delegate {
 											   tempPratilacProracunaZapisa.Close();
 											   tempPratilacProracunaZapisa=new PracenjeTokaProracuna(rezultati,2);
 											   tempPratilacProracunaZapisa.Show();
+											   });
 
 											  }
+			      Invoke((System.Windows.Forms.MethodInvoker)delegate {
 			      tempPratilacProracunaZapisa.SetBounds(10,200,200,65);
 			      tempPratilacProracunaZapisa.UpisiTrenutnuVrednost=System.Convert.ToString(i+1);
+			      });
 			      brojProlazakaKrozAkcelerograme=brojProlazakaKrozAkcelerograme+1.0;
 				}
 	maxpom=0.0; vrmaxpom=0.0;
@@ -983,13 +1029,15 @@ if (0<nizZapisa.Count) {
 	do {
 	if (pratilacPromeneProlaskaKrozZapiseJednogAkcelerograma==1) {if (brojProlazakaKrozJedanAkcelerogram>=Math.Abs(brzinaMenjanjaProzoraZaZapiseJednogAkcelerograma)) {
 											   brojProlazakaKrozJedanAkcelerogram=0.0;
+											   Invoke((System.Windows.Forms.MethodInvoker)delegate {
 											   tempPratilacProracunaJednogZapisa.Close();
 											   tempPratilacProracunaJednogZapisa=new PracenjeTokaProracuna(rezultati,3);
 											   tempPratilacProracunaJednogZapisa.Show();
+											   });
 
 											  }
-			            if ((j%Convert.ToInt32(brzinaUpisaUProzorZaZapiseJednogAkcelerograma))==0) { tempPratilacProracunaJednogZapisa.SetBounds(10,300,200,65);
-												     tempPratilacProracunaJednogZapisa.UpisiTrenutnuVrednost=Convert.ToString(j+1);}
+			            if ((j%Convert.ToInt32(brzinaUpisaUProzorZaZapiseJednogAkcelerograma))==0) Invoke((System.Windows.Forms.MethodInvoker)delegate { tempPratilacProracunaJednogZapisa.SetBounds(10,300,200,65);
+												     tempPratilacProracunaJednogZapisa.UpisiTrenutnuVrednost=Convert.ToString(j+1);});
 			      brojProlazakaKrozJedanAkcelerogram=brojProlazakaKrozJedanAkcelerogram+1.0;
 				}
 	if (j==0) {
@@ -1288,12 +1336,13 @@ if (0<nizZapisa.Count) {
 			proracunTraje=true;
 			threadDelegate=new System.Threading.ThreadStart(ProracunURadnojNiti);
 			radnaNit=new System.Threading.Thread(threadDelegate);
-			// STA, because Proracun opens dialogs; a background thread does not hold the program open.
+			// Proracun makes its dialogs and progress windows through Invoke on the form's thread; a
+			// background thread does not hold the program open.
 			radnaNit.SetApartmentState(System.Threading.ApartmentState.STA);
 			radnaNit.IsBackground=true;
 			radnaNit.Start();
 			// The window stays responsive while the timer waits for the run to end or be interrupted,
-			// and for the worker thread to have closed its progress windows.
+			// and for the worker thread to have had its progress windows closed.
 			// A nested DoEvents loop would, under Mono, take the quit message of an exit made during
 			// the run, and the program would not end.
 			System.Windows.Forms.Timer cekanje=new System.Windows.Forms.Timer {Interval=50};
