@@ -53,6 +53,7 @@ namespace SpektarOdgovora
             PomocZaUcitavanjeAkcelerograma formaDijalogZaPomoc1;
             formaDijalogZaPomoc1 = new PomocZaUcitavanjeAkcelerograma();
             formaDijalogZaPomoc1.ShowDialog();
+            formaDijalogZaPomoc1.Dispose();
         }
 
         //NOTE: The following procedure is required by the Windows Form Designer

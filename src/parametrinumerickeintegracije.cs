@@ -152,26 +152,26 @@ void Proracun () {
 	// The dialogs, like every window of the run, are made and shown on the form's own thread.
 	Invoke((System.Windows.Forms.MethodInvoker)delegate {
 	pocetniPeriodOscilovanja=System.Convert.ToDouble(textBoxPocetniPeriodOscilovanja.Text);
-	new UnosPodatakaUNit(this) {NamestiTitl="dT[s] - korak proracuna perioda oscilovanja",
+	using (Form dijalog=new UnosPodatakaUNit(this) {NamestiTitl="dT[s] - korak proracuna perioda oscilovanja",
 				    PodesiVrednostTexta="0.1",
-				    PodesiMaximalnuDuzinuUpisaBroja=10}.ShowDialog();
-	new UnosPodatakaUNit(this) {NamestiTitl="Tk[s] - krajnji period oscilovanja",
+				    PodesiMaximalnuDuzinuUpisaBroja=10}) dijalog.ShowDialog();
+	using (Form dijalog=new UnosPodatakaUNit(this) {NamestiTitl="Tk[s] - krajnji period oscilovanja",
 				    PodesiVrednostTexta="4.0",
-				    PodesiMaximalnuDuzinuUpisaBroja=10}.ShowDialog();
-	new UnosPodatakaUNit(this) {NamestiTitl="K[kN/m] - krutost",
+				    PodesiMaximalnuDuzinuUpisaBroja=10}) dijalog.ShowDialog();
+	using (Form dijalog=new UnosPodatakaUNit(this) {NamestiTitl="K[kN/m] - krutost",
 				    PodesiVrednostTexta="500.0",
-				    PodesiMaximalnuDuzinuUpisaBroja=10}.ShowDialog();
-	new UnosPodatakaUNit(this) {NamestiTitl="M[t] - masa u tonama",
+				    PodesiMaximalnuDuzinuUpisaBroja=10}) dijalog.ShowDialog();
+	using (Form dijalog=new UnosPodatakaUNit(this) {NamestiTitl="M[t] - masa u tonama",
 				    PodesiVrednostTexta="50.0",
-				    PodesiMaximalnuDuzinuUpisaBroja=10}.ShowDialog();
-	new UnosPodatakaUNit(this) {NamestiTitl="ceta - kolicnik prigusenja",
+				    PodesiMaximalnuDuzinuUpisaBroja=10}) dijalog.ShowDialog();
+	using (Form dijalog=new UnosPodatakaUNit(this) {NamestiTitl="ceta - kolicnik prigusenja",
 				    PodesiVrednostTexta="0.05",
-				    PodesiMaximalnuDuzinuUpisaBroja=10}.ShowDialog();
-	new UnosPodatakaUNitIzborTipaPromene(this).ShowDialog();
-	new TipNumerickeIntegracije().ShowDialog();
+				    PodesiMaximalnuDuzinuUpisaBroja=10}) dijalog.ShowDialog();
+	using (Form dijalog=new UnosPodatakaUNitIzborTipaPromene(this)) dijalog.ShowDialog();
+	using (Form dijalog=new TipNumerickeIntegracije()) dijalog.ShowDialog();
 	brzinaMenjanjaProzoraZaPeriode=0.0;
 	brzinaMenjanjaProzoraZaAkcelerograme=0.0;
-	new UnosPodatakaUNitBrzinaPracenjaTokaProracuna(this).ShowDialog();
+	using (Form dijalog=new UnosPodatakaUNitBrzinaPracenjaTokaProracuna(this)) dijalog.ShowDialog();
 	});
 
 	// Only the start period comes from the read-only text box. Step, end, k, m, ζ, period-change

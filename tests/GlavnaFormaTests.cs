@@ -45,14 +45,16 @@ namespace Tests
             using (GlavnaForma glavna = Pomoc.NovaGlavnaForma(out var parametri, out var rezultati))
             using (FormaAkcelerogram dijalog = new FormaAkcelerogram(parametri, rezultati))
             {
+                var dijalozi = new System.Collections.Generic.List<Form>();
                 var naslovi = Pomoc.OdgovoriNaDijaloge(() =>
                 {
                     Pomoc.Klikni(glavna, "opisRadaProgramaToolStripMenuItem_Click");
                     Pomoc.Klikni(glavna, "opisRadaProgramaToolStripMenuItem_Click");
                     Pomoc.Klikni(dijalog, "buttonPomocZaUcitavanjeAkcelerograma_Click");
-                });
+                }, null, dijalozi);
 
                 Assert.Equal(new[] { "Opis rada programa", "Opis rada programa", "Pomoc za ucitavanje akcelerograma" }, naslovi);
+                Assert.True(dijalozi.Last().IsDisposed);
             }
         }
     }

@@ -63,9 +63,9 @@ namespace Tests
         /// Runs radnja while a timer answers each modal dialog that opens, on the dialog's own
         /// thread: "Prenesi podatak" or "Izlaz" where the dialog has it, else the dialog is closed.
         /// upis gives, for a dialog's title, the text to put in its text box first (null: none).
-        /// Returns the titles of the dialogs in the order they opened.
+        /// Returns the titles of the dialogs in the order they opened; dijalozi, if given, gets the dialogs.
         /// </summary>
-        public static List<string> OdgovoriNaDijaloge(Action radnja, Func<string, string> upis = null)
+        public static List<string> OdgovoriNaDijaloge(Action radnja, Func<string, string> upis = null, List<Form> dijalozi = null)
         {
             List<string> naslovi = new List<string>();
             HashSet<Form> otvoreni = new HashSet<Form>();
@@ -80,6 +80,7 @@ namespace Tests
                     foreach (Form f in forme.Where(f => f.Visible && f.Modal && otvoreni.Add(f)))
                     {
                         naslovi.Add(f.Text);
+                        dijalozi?.Add(f);
                         f.BeginInvoke((MethodInvoker)(() =>
                         {
                             TextBox polje = f.Controls.OfType<TextBox>().FirstOrDefault();

@@ -116,17 +116,19 @@ namespace Tests
                 ParametriNumerickeIntegracije.nizZapisa.AddRange(new[] { StepUbrzanja(), StepUbrzanja() });
 
                 Button proracun = Pomoc.Polje<Button>(parametri, "buttonProracun");
+                var dijalozi = new System.Collections.Generic.List<Form>();
                 var naslovi = Pomoc.OdgovoriNaDijaloge(() =>
                 {
                     Pomoc.Klikni(parametri, "buttonProracun_Click");
                     var sat = System.Diagnostics.Stopwatch.StartNew();
                     while (!proracun.Enabled && sat.Elapsed.TotalSeconds < 60) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-                }, naslov => naslov.StartsWith("Tk") ? Convert.ToString(1.5) : null);
+                }, naslov => naslov.StartsWith("Tk") ? Convert.ToString(1.5) : null, dijalozi);
 
                 Assert.Equal(new[] { "dT[s] - korak proracuna perioda oscilovanja", "Tk[s] - krajnji period oscilovanja", "K[kN/m] - krutost",
                                      "M[t] - masa u tonama", "ceta - kolicnik prigusenja", "Izbor tipa promene perioda oscilovanja",
                                      "Izbor tipa numericke integracije", "Pracenje toka proracuna" }, naslovi);
                 Assert.True(proracun.Enabled);
+                Assert.All(dijalozi, d => Assert.True(d.IsDisposed));
                 Assert.DoesNotContain(Application.OpenForms.OfType<PracenjeTokaProracuna>(), f => f.Visible);
                 foreach (Akcelerogram zapis in ParametriNumerickeIntegracije.nizZapisa)
                 {
