@@ -3,10 +3,6 @@ namespace SpektarOdgovora
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using System.Runtime.CompilerServices;
-    using System.Runtime.ExceptionServices;
-    using System.Runtime.InteropServices;
-    using System.Security.Permissions;
     using System.Windows.Forms;
 
     public partial class GlavnaForma : Form
@@ -321,8 +317,7 @@ namespace SpektarOdgovora
         {
         }
 
-        [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             try
             {

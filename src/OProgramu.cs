@@ -3,8 +3,6 @@ namespace SpektarOdgovora
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using System.Runtime.ExceptionServices;
-    using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
     /// <summary>
@@ -110,8 +108,7 @@ namespace SpektarOdgovora
             this.Close();
         }
 
-        [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             try
             {
