@@ -78,14 +78,12 @@ namespace SpektarOdgovora
         {
             // Created first, because the parameter window's constructor takes it as its output
             // target.
-            TextualniRezultatiProracuna textualniRezultati = new TextualniRezultatiProracuna {
+            this.formaTextualniRezultatiProracuna = new TextualniRezultatiProracuna {
                 MdiParent = this
             };
-            this.formaTextualniRezultatiProracuna = textualniRezultati;
-            ParametriNumerickeIntegracije parametriIntegracije = new ParametriNumerickeIntegracije(this.formaTextualniRezultatiProracuna) {
+            this.formaParametriIntegracije = new ParametriNumerickeIntegracije(this.formaTextualniRezultatiProracuna) {
                 MdiParent = this
             };
-            this.formaParametriIntegracije = parametriIntegracije;
             this.formaParametriIntegracije.Show();
             this.formaTextualniRezultatiProracuna.Show();
         }
@@ -103,7 +101,7 @@ namespace SpektarOdgovora
             int sirina = base.Width;
             int visina = (base.Height - pomak) - 12;
             this.formaParametriIntegracije.SetBounds(1, 1, 0x225, visina);
-            this.formaTextualniRezultatiProracuna.SetBounds(this.formaParametriIntegracije.Width + 2, 1, (sirina - this.formaParametriIntegracije.Width) - 0x1a, Convert.ToInt32(visina));
+            this.formaTextualniRezultatiProracuna.SetBounds(this.formaParametriIntegracije.Width + 2, 1, (sirina - this.formaParametriIntegracije.Width) - 0x1a, visina);
             // Leaves the parameter window active after every relayout.
             this.formaParametriIntegracije.Activate();
         }

@@ -103,8 +103,7 @@ namespace SpektarOdgovora
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            bool checkState = this.radioButtonTipPromeneM.Checked;
-            if (checkState)
+            if (this.radioButtonTipPromeneM.Checked)
             {
                 // 1 means K is constant and M varies. 2 means K varies and M is constant.
                 this.tempParametri.tipPromenePerioda = 1;

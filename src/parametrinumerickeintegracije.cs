@@ -400,7 +400,6 @@ if (0<nizZapisa.Count) {
 	double kolicnik2		= Math.Pow(vremenskiInterval,2.0)/(masa*2.0)*kolicnik7+(vremenskiInterval*0.0+0.0);
 
 	int j=0;
-	int tempIndex=0;
 
 	// The do-while is guarded so that a record with zero rows is skipped and its peaks stay at
 	// zero.
@@ -424,9 +423,8 @@ if (0<nizZapisa.Count) {
 	if (j==0) {
 		spom.Add(Math.Abs(0.0));
 		spom.TrimToSize();
-		tempIndex=0;
-		if (Math.Abs(maxpom)<Math.Abs(Convert.ToDouble(spom[tempIndex]))) {
-			maxpom=Math.Abs(Convert.ToDouble(spom[tempIndex]));
+		if (Math.Abs(maxpom)<Math.Abs(Convert.ToDouble(spom[0]))) {
+			maxpom=Math.Abs(Convert.ToDouble(spom[0]));
 			vrmaxpom=vremenskiInterval*0;
 			}
 		sbrz.Add(0.0);
@@ -435,9 +433,8 @@ if (0<nizZapisa.Count) {
 	if (j==1) {
 		spom.Add(kolicnik2);
 		spom.TrimToSize();
-		tempIndex=1;
-		if (Math.Abs(maxpom)<Math.Abs(Convert.ToDouble(spom[tempIndex]))) {
-			maxpom=Math.Abs(Convert.ToDouble(spom[tempIndex]));
+		if (Math.Abs(maxpom)<Math.Abs(Convert.ToDouble(spom[1]))) {
+			maxpom=Math.Abs(Convert.ToDouble(spom[1]));
 			vrmaxpom=vremenskiInterval*1;
 			}
 	} else {
@@ -450,9 +447,8 @@ if (0<nizZapisa.Count) {
 		double temp3=(Convert.ToDouble(spom[j-2])*kolicnik4+temp2)*(1.0/kolicnik1);
 		spom.Add(temp3);
 		spom.TrimToSize();
-		tempIndex=j;
-		if (Math.Abs(maxpom)<Math.Abs(Convert.ToDouble(spom[tempIndex]))) {
-			maxpom=Math.Abs(Convert.ToDouble(spom[tempIndex]));
+		if (Math.Abs(maxpom)<Math.Abs(Convert.ToDouble(spom[j]))) {
+			maxpom=Math.Abs(Convert.ToDouble(spom[j]));
 			vrmaxpom=vremenskiInterval*j;
 			}
 		    }
@@ -481,7 +477,7 @@ if (0<nizZapisa.Count) {
 		}
 	// This is the absolute acceleration of the oscillator, -ω²·u - 2ζω·v, kept apart from the
 	// relative acceleration above.
-	double temp3a=-Convert.ToDouble(spom[j])*Math.Pow(Convert.ToDouble(UgaoUcestalost),2.0);
+	double temp3a=-Convert.ToDouble(spom[j])*Math.Pow(UgaoUcestalost,2.0);
 	subr1.Add(temp3a-Convert.ToDouble(sbrz[j])*(kolicnikPrigusenja*2.0*UgaoUcestalost));
 	subr1.TrimToSize();
 	if (Math.Abs(maxapubr)<Math.Abs(Convert.ToDouble(subr1[j]))) {
@@ -620,7 +616,6 @@ if (0<nizZapisa.Count) {
 	vbr.Add(0.0);
 	vpo.Add(0.0);
 	int j=0;
-	int tempIndex=0;
 	if (0<Zapis.DajBrojRedovaAkcelerograma()) {
 	do {
 	if (pratilacPromeneProlaskaKrozZapiseJednogAkcelerograma==1) {if (brojProlazakaKrozJedanAkcelerogram>=Math.Abs(brzinaMenjanjaProzoraZaZapiseJednogAkcelerograma)) {
@@ -637,9 +632,8 @@ if (0<nizZapisa.Count) {
 			      brojProlazakaKrozJedanAkcelerogram=brojProlazakaKrozJedanAkcelerogram+1.0;
 				}
 	if (j==0) {
-		tempIndex=0;
-		if (Math.Abs(maxpom)<Math.Abs(Convert.ToDouble(vpo[tempIndex]))) {
-			maxpom=Math.Abs(Convert.ToDouble(vpo[tempIndex]));
+		if (Math.Abs(maxpom)<Math.Abs(Convert.ToDouble(vpo[0]))) {
+			maxpom=Math.Abs(Convert.ToDouble(vpo[0]));
 			vrmaxpom=vremenskiInterval*0;
 			}
 	} else {
@@ -651,9 +645,8 @@ if (0<nizZapisa.Count) {
 		// term uses the current sample j.
 		vpo.Add((temp13-Zapis.DajUbrzanje(j)*masa)*(1.0/vpu116));
 		vpo.TrimToSize();
-		tempIndex=j;
-		if (Math.Abs(maxpom)<Math.Abs(Convert.ToDouble(vpo[tempIndex]))) {
-			maxpom=Math.Abs(Convert.ToDouble(vpo[tempIndex]));
+		if (Math.Abs(maxpom)<Math.Abs(Convert.ToDouble(vpo[j]))) {
+			maxpom=Math.Abs(Convert.ToDouble(vpo[j]));
 			vrmaxpom=vremenskiInterval*j;
 			}
 		}
@@ -812,7 +805,6 @@ if (0<nizZapisa.Count) {
 	vbr.Add(0.0);
 	vpo.Add(0.0);
 	int j=0;
-	int tempIndex=0;
 
 	if (0<Zapis.DajBrojRedovaAkcelerograma()) {
 	do {
@@ -830,9 +822,8 @@ if (0<nizZapisa.Count) {
 			      brojProlazakaKrozJedanAkcelerogram=brojProlazakaKrozJedanAkcelerogram+1.0;
 				}
 	if (j==0) {
-		tempIndex=0;
-		if (Math.Abs(maxpom)<Math.Abs(Convert.ToDouble(vpo[tempIndex]))) {
-			maxpom=Math.Abs(Convert.ToDouble(vpo[tempIndex]));
+		if (Math.Abs(maxpom)<Math.Abs(Convert.ToDouble(vpo[0]))) {
+			maxpom=Math.Abs(Convert.ToDouble(vpo[0]));
 			vrmaxpom=vremenskiInterval*0;
 			}
 	} else {
@@ -843,9 +834,8 @@ if (0<nizZapisa.Count) {
 		double temp14 			= temp13-Zapis.DajUbrzanje(j)*masa;
 		vpo.Add(temp14*(1.0/vpu116));
 		vpo.TrimToSize();
-		tempIndex=j;
-		if (Math.Abs(maxpom)<Math.Abs(Convert.ToDouble(vpo[tempIndex]))) {
-			maxpom=Math.Abs(Convert.ToDouble(vpo[tempIndex]));
+		if (Math.Abs(maxpom)<Math.Abs(Convert.ToDouble(vpo[j]))) {
+			maxpom=Math.Abs(Convert.ToDouble(vpo[j]));
 			vrmaxpom=vremenskiInterval*j;
 			}
 		}
@@ -1023,7 +1013,6 @@ if (0<nizZapisa.Count) {
 	vbr.Add(0.0);
 	vpo.Add(0.0);
 	int j=0;
-	int tempIndex=0;
 
 	if (0<Zapis.DajBrojRedovaAkcelerograma()) {
 	do {
@@ -1041,9 +1030,8 @@ if (0<nizZapisa.Count) {
 			      brojProlazakaKrozJedanAkcelerogram=brojProlazakaKrozJedanAkcelerogram+1.0;
 				}
 	if (j==0) {
-		tempIndex=0;
-		if (Math.Abs(maxpom)<Math.Abs(Convert.ToDouble(vpo[tempIndex]))) {
-			maxpom=Math.Abs(Convert.ToDouble(vpo[tempIndex]));
+		if (Math.Abs(maxpom)<Math.Abs(Convert.ToDouble(vpo[0]))) {
+			maxpom=Math.Abs(Convert.ToDouble(vpo[0]));
 			vrmaxpom=vremenskiInterval*0;
 			}
 	} else {
@@ -1055,9 +1043,8 @@ if (0<nizZapisa.Count) {
 	double temp13=-(Zapis.DajUbrzanje(j)*masa)*vpu19+temp12+temp11;
 	vpo.Add(Convert.ToDouble(vbr[j-1])*vpu113+temp13);
 	vpo.TrimToSize();
-	tempIndex=j;
-	if (Math.Abs(maxpom)<Math.Abs(Convert.ToDouble(vpo[tempIndex]))) {
-		maxpom=Math.Abs(Convert.ToDouble(vpo[tempIndex]));
+	if (Math.Abs(maxpom)<Math.Abs(Convert.ToDouble(vpo[j]))) {
+		maxpom=Math.Abs(Convert.ToDouble(vpo[j]));
 		vrmaxpom=vremenskiInterval*j;
 		}
 	}
