@@ -988,25 +988,24 @@ if (0<nizZapisa.Count) {
 	double vpu12			= vremenskiInterval*Ugao12;
 	double vpu13			= Math.Sin(vpu12)*vpu11;
 	double vpu14			= vpu13-Math.Cos(vpu12)*((kolicnikPrigusenja*2.0*Ugao12)/Ugao11+vpu12);
-	// The literal 2.718281828459045 is e, so Math.Pow(e, x) equals e^x. The exponent -ζωΔt is the
-	// decay over one step. For ζ = 0.05, ω = 6.283 and Δt = 0.01 the factor is e^-0.00314 ≈
-	// 0.99686.
-	double vpu15			= (Math.Pow(2.718281828459045,-(kolicnikPrigusenja*Ugao11*vremenskiInterval))*vpu14+kolicnikPrigusenja*2.0*Ugao12/Ugao11)*(1.0/(krutost*Ugao12*vremenskiInterval));
+	// Math.Pow(Math.E, x) is e^x. The exponent -ζωΔt is the decay over one step. For ζ = 0.05,
+	// ω = 6.283 and Δt = 0.01 the factor is e^-0.00314 ≈ 0.99686.
+	double vpu15			= (Math.Pow(Math.E,-(kolicnikPrigusenja*Ugao11*vremenskiInterval))*vpu14+kolicnikPrigusenja*2.0*Ugao12/Ugao11)*(1.0/(krutost*Ugao12*vremenskiInterval));
 	double vpu16			= Math.Cos(vpu12)*(kolicnikPrigusenja*2.0*Ugao12)/Ugao11;
 	double vpu17			= 1.0-Math.Pow(kolicnikPrigusenja,2.0)*2.0;
 	double vpu18			= vpu16-vpu17*Math.Sin(vpu12);
-	double vpu19			= (Math.Pow(2.718281828459045,-(kolicnikPrigusenja*Ugao11*vremenskiInterval))*vpu18+vpu12-kolicnikPrigusenja*2.0*Ugao12/Ugao11)*(1.0/(krutost*Ugao12*vremenskiInterval));
+	double vpu19			= (Math.Pow(Math.E,-(kolicnikPrigusenja*Ugao11*vremenskiInterval))*vpu18+vpu12-kolicnikPrigusenja*2.0*Ugao12/Ugao11)*(1.0/(krutost*Ugao12*vremenskiInterval));
 	double vpu110			= Math.Sin(vpu12)*(kolicnikPrigusenja*Ugao11)/Ugao12;
-	double vpu111			= Math.Pow(2.718281828459045,-(kolicnikPrigusenja*Ugao11*vremenskiInterval))*(Math.Cos(vpu12)+vpu110);
-	double vpu112			= Math.Pow(2.718281828459045,-(kolicnikPrigusenja*Ugao11*vremenskiInterval))*reciprocnoUgao12;
+	double vpu111			= Math.Pow(Math.E,-(kolicnikPrigusenja*Ugao11*vremenskiInterval))*(Math.Cos(vpu12)+vpu110);
+	double vpu112			= Math.Pow(Math.E,-(kolicnikPrigusenja*Ugao11*vremenskiInterval))*reciprocnoUgao12;
 	double vpu113			= Math.Sin(vpu12)*vpu112;
 	double vpu114			= (Math.Pow(Ugao11,2.0)*vremenskiInterval+kolicnikPrigusenja*Ugao11)*Math.Sin(vpu12);
-	double vpu115			= (Math.Pow(2.718281828459045,-(kolicnikPrigusenja*Ugao11*vremenskiInterval))*(Math.Cos(vpu12)*Ugao12+vpu114)-Ugao12)*(1.0/(krutost*Ugao12*vremenskiInterval));
+	double vpu115			= (Math.Pow(Math.E,-(kolicnikPrigusenja*Ugao11*vremenskiInterval))*(Math.Cos(vpu12)*Ugao12+vpu114)-Ugao12)*(1.0/(krutost*Ugao12*vremenskiInterval));
 	double vpu116			= Math.Sin(vpu12)*(kolicnikPrigusenja*Ugao11);
-	double vpu117			= (Ugao12-Math.Pow(2.718281828459045,-(kolicnikPrigusenja*Ugao11*vremenskiInterval))*(Math.Cos(vpu12)*Ugao12+vpu116))*(1.0/(krutost*Ugao12*vremenskiInterval));
-	double vpu118			= Math.Pow(2.718281828459045,-(kolicnikPrigusenja*Ugao11*vremenskiInterval))*Math.Pow(Ugao11,2.0);
+	double vpu117			= (Ugao12-Math.Pow(Math.E,-(kolicnikPrigusenja*Ugao11*vremenskiInterval))*(Math.Cos(vpu12)*Ugao12+vpu116))*(1.0/(krutost*Ugao12*vremenskiInterval));
+	double vpu118			= Math.Pow(Math.E,-(kolicnikPrigusenja*Ugao11*vremenskiInterval))*Math.Pow(Ugao11,2.0);
 	double vpu119			= -(Math.Sin(vpu12)*vpu118/Ugao12);
-	double vpu120			= Math.Pow(2.718281828459045,-(kolicnikPrigusenja*Ugao11*vremenskiInterval))*(Math.Cos(vpu12)-Math.Sin(vpu12)*(kolicnikPrigusenja*Ugao11)/Ugao12);
+	double vpu120			= Math.Pow(Math.E,-(kolicnikPrigusenja*Ugao11*vremenskiInterval))*(Math.Cos(vpu12)-Math.Sin(vpu12)*(kolicnikPrigusenja*Ugao11)/Ugao12);
 	double vpu121			= (-(Zapis.DajUbrzanje(0)*masa)-krutost*0.0-pocetnaSilaPrigusenja)*(1.0/masa);
 
 	vpu.Add(vpu121);
