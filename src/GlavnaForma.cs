@@ -89,19 +89,19 @@ namespace SpektarOdgovora
         }
 
         /// <summary>
-        /// Parameter window at the left with fixed width 0x225 = 549 px, text window filling the
-        /// rest. With Height 800 and menu height 24: pomak = 62 and visina = 726. With Width 1280
-        /// the text window starts at x = 551 and is 1280 - 549 - 26 = 705 px wide.
+        /// Parameter window at the left with fixed width 549 px, text window filling the rest. With
+        /// Height 800 and menu height 24: pomak = 62 and visina = 726. With Width 1280 the text
+        /// window starts at x = 551 and is 1280 - 549 - 26 = 705 px wide.
         /// </summary>
         private void PodesiProzore()
         {
             // The SetBounds calls below override the tiled positions of both windows.
             base.LayoutMdi(MdiLayout.TileVertical);
-            int pomak = this.menuStripMeniGlavneForme.Height + 0x26;
+            int pomak = this.menuStripMeniGlavneForme.Height + 38;
             int sirina = base.Width;
             int visina = (base.Height - pomak) - 12;
-            this.formaParametriIntegracije.SetBounds(1, 1, 0x225, visina);
-            this.formaTextualniRezultatiProracuna.SetBounds(this.formaParametriIntegracije.Width + 2, 1, (sirina - this.formaParametriIntegracije.Width) - 0x1a, visina);
+            this.formaParametriIntegracije.SetBounds(1, 1, 549, visina);
+            this.formaTextualniRezultatiProracuna.SetBounds(this.formaParametriIntegracije.Width + 2, 1, (sirina - this.formaParametriIntegracije.Width) - 26, visina);
             // Leaves the parameter window active after every relayout.
             this.formaParametriIntegracije.Activate();
         }
@@ -135,52 +135,52 @@ namespace SpektarOdgovora
             this.menuStripMeniGlavneForme.Location = new Point(0, 0);
             this.menuStripMeniGlavneForme.Name = "menuStripMeniGlavneForme";
             this.menuStripMeniGlavneForme.Padding = new Padding(7, 2, 0, 2);
-            this.menuStripMeniGlavneForme.Size = new Size(0x271, 0x18);
+            this.menuStripMeniGlavneForme.Size = new Size(625, 24);
             this.menuStripMeniGlavneForme.TabIndex = 1;
             this.datotekaToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.snimiSelektovaniAkcelerogramToolStripMenuItem, this.snimiSveAkcelerogrameKaoGrupuToolStripMenuItem, this.snimiSpektarOdgovoraToolStripMenuItem, this.snimiSpektarOdgovoraZaSelektovaniAkcelerogramToolStripMenuItem, this.izlazToolStripMenuItem });
             this.datotekaToolStripMenuItem.Name = "datotekaToolStripMenuItem";
-            this.datotekaToolStripMenuItem.Size = new Size(0x4d, 0x14);
+            this.datotekaToolStripMenuItem.Size = new Size(77, 20);
             this.datotekaToolStripMenuItem.Text = "&Datoteka";
             this.snimiSelektovaniAkcelerogramToolStripMenuItem.Name = "snimiSelektovaniAkcelerogramToolStripMenuItem";
-            this.snimiSelektovaniAkcelerogramToolStripMenuItem.Size = new Size(0x291, 0x16);
+            this.snimiSelektovaniAkcelerogramToolStripMenuItem.Size = new Size(657, 22);
             this.snimiSelektovaniAkcelerogramToolStripMenuItem.Text = "Snimi selektovani akcelerogram na formi Parametri za numericku integraciju";
             this.snimiSelektovaniAkcelerogramToolStripMenuItem.Click += new EventHandler(this.snimiSelektovaniAkcelerogramToolStripMenuItem_Click);
             this.snimiSveAkcelerogrameKaoGrupuToolStripMenuItem.Name = "snimiSveAkcelerogrameKaoGrupuToolStripMenuItem";
-            this.snimiSveAkcelerogrameKaoGrupuToolStripMenuItem.Size = new Size(0x291, 0x16);
+            this.snimiSveAkcelerogrameKaoGrupuToolStripMenuItem.Size = new Size(657, 22);
             this.snimiSveAkcelerogrameKaoGrupuToolStripMenuItem.Text = "Snimi sve akcelerograme kao grupu";
             this.snimiSveAkcelerogrameKaoGrupuToolStripMenuItem.Click += new EventHandler(this.snimiSveAkcelerogrameKaoGrupuToolStripMenuItem_Click);
             this.snimiSpektarOdgovoraToolStripMenuItem.Name = "snimiSpektarOdgovoraToolStripMenuItem";
-            this.snimiSpektarOdgovoraToolStripMenuItem.Size = new Size(0x291, 0x16);
+            this.snimiSpektarOdgovoraToolStripMenuItem.Size = new Size(657, 22);
             this.snimiSpektarOdgovoraToolStripMenuItem.Text = "Snimi spektar odgovora";
             this.snimiSpektarOdgovoraToolStripMenuItem.Click += new EventHandler(this.snimiSpektarOdgovoraToolStripMenuItem_Click);
             this.snimiSpektarOdgovoraZaSelektovaniAkcelerogramToolStripMenuItem.Name = "snimiSpektarOdgovoraZaSelektovaniAkcelerogramToolStripMenuItem";
-            this.snimiSpektarOdgovoraZaSelektovaniAkcelerogramToolStripMenuItem.Size = new Size(0x291, 0x16);
+            this.snimiSpektarOdgovoraZaSelektovaniAkcelerogramToolStripMenuItem.Size = new Size(657, 22);
             this.snimiSpektarOdgovoraZaSelektovaniAkcelerogramToolStripMenuItem.Text = "Snimi spektar odgovora za selektovani akcelerogram na formi Textualni rezultati proracuna";
             this.snimiSpektarOdgovoraZaSelektovaniAkcelerogramToolStripMenuItem.Click += new EventHandler(this.snimiSpektarOdgovoraZaSelektovaniAkcelerogramToolStripMenuItem_Click);
             this.izlazToolStripMenuItem.Name = "izlazToolStripMenuItem";
-            this.izlazToolStripMenuItem.Size = new Size(0x291, 0x16);
+            this.izlazToolStripMenuItem.Size = new Size(657, 22);
             this.izlazToolStripMenuItem.Text = "Izlaz";
             this.izlazToolStripMenuItem.Click += new EventHandler(this.izlazToolStripMenuItem_Click);
             this.prozoriToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.podesiStandardniRasporedProzoraToolStripMenuItem });
             this.prozoriToolStripMenuItem.Name = "prozoriToolStripMenuItem";
-            this.prozoriToolStripMenuItem.Size = new Size(0x40, 20);
+            this.prozoriToolStripMenuItem.Size = new Size(64, 20);
             this.prozoriToolStripMenuItem.Text = "&Prozori";
             this.podesiStandardniRasporedProzoraToolStripMenuItem.Name = "podesiStandardniRasporedProzoraToolStripMenuItem";
-            this.podesiStandardniRasporedProzoraToolStripMenuItem.Size = new Size(0x13a, 0x16);
+            this.podesiStandardniRasporedProzoraToolStripMenuItem.Size = new Size(314, 22);
             this.podesiStandardniRasporedProzoraToolStripMenuItem.Text = "Podesi standardni raspored prozora";
             this.podesiStandardniRasporedProzoraToolStripMenuItem.Click += new EventHandler(this.podesiStandardniRasporedProzoraToolStripMenuItem_Click);
             this.oProgramuToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.opisRadaProgramaToolStripMenuItem });
             this.oProgramuToolStripMenuItem.Name = "oProgramuToolStripMenuItem";
-            this.oProgramuToolStripMenuItem.Size = new Size(0x60, 20);
+            this.oProgramuToolStripMenuItem.Size = new Size(96, 20);
             this.oProgramuToolStripMenuItem.Text = "&O programu";
             this.opisRadaProgramaToolStripMenuItem.Name = "opisRadaProgramaToolStripMenuItem";
-            this.opisRadaProgramaToolStripMenuItem.Size = new Size(0xd6, 0x16);
+            this.opisRadaProgramaToolStripMenuItem.Size = new Size(214, 22);
             this.opisRadaProgramaToolStripMenuItem.Text = "Opis rada programa";
             this.opisRadaProgramaToolStripMenuItem.Click += new EventHandler(this.opisRadaProgramaToolStripMenuItem_Click);
             base.AutoScaleDimensions = new SizeF(7f, 16f);
             base.AutoScaleMode = AutoScaleMode.Font;
             base.BackgroundImageLayout = ImageLayout.None;
-            base.ClientSize = new Size(0x271, 0x152);
+            base.ClientSize = new Size(625, 338);
             base.Controls.Add(this.menuStripMeniGlavneForme);
             base.Font = new Font("Arial", 10f);
             base.Icon = (Icon) resources.GetObject("$this.Icon");

@@ -83,9 +83,9 @@ namespace SpektarOdgovora
             this.button1 = new Button();
             this.textBoxPodatak = new TextBox();
             base.SuspendLayout();
-            this.button1.Location = new Point(0x81, 0x26);
+            this.button1.Location = new Point(129, 38);
             this.button1.Name = "button1";
-            this.button1.Size = new Size(0x6c, 0x17);
+            this.button1.Size = new Size(108, 23);
             this.button1.TabIndex = 1;
             this.button1.Text = "Prenesi podatak";
             this.button1.UseVisualStyleBackColor = true;
@@ -93,12 +93,12 @@ namespace SpektarOdgovora
             this.textBoxPodatak.Location = new Point(12, 12);
             this.textBoxPodatak.MaxLength = 0;
             this.textBoxPodatak.Name = "textBoxPodatak";
-            this.textBoxPodatak.Size = new Size(0xe1, 20);
+            this.textBoxPodatak.Size = new Size(225, 20);
             this.textBoxPodatak.TabIndex = 0;
             this.textBoxPodatak.TextAlign = HorizontalAlignment.Right;
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0xf9, 0x4c);
+            base.ClientSize = new Size(249, 76);
             base.ControlBox = false;
             base.Controls.Add(this.textBoxPodatak);
             base.Controls.Add(this.button1);
