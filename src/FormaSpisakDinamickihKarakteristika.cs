@@ -17,7 +17,7 @@ namespace SpektarOdgovora
         private TextBox textBoxSpisakKarakteristika;
         private Button buttonSnimi;
         private SaveFileDialog saveFileDialog1;
-        private Button button1;
+        private Button buttonDopuniSpisak;
         private System.ComponentModel.Container components;
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace SpektarOdgovora
             textBoxSpisakKarakteristika = new TextBox();
             buttonSnimi = new Button();
             saveFileDialog1 = new SaveFileDialog();
-            button1 = new Button();
+            buttonDopuniSpisak = new Button();
             base.SuspendLayout();
             buttonIzlaz.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             buttonIzlaz.Location = new Point(405, 245);
@@ -87,19 +87,19 @@ namespace SpektarOdgovora
             buttonSnimi.Text = "Snimi";
             buttonSnimi.UseVisualStyleBackColor = true;
             buttonSnimi.Click += new EventHandler(buttonSnimi_Click);
-            button1.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            button1.Location = new Point(216, 245);
-            button1.Name = "button1";
-            button1.Size = new Size(102, 23);
-            button1.TabIndex = 4;
-            button1.Text = "Dopuni spisak";
-            button1.UseVisualStyleBackColor = true;
-            button1.Click += new EventHandler(button1_Click);
+            buttonDopuniSpisak.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            buttonDopuniSpisak.Location = new Point(216, 245);
+            buttonDopuniSpisak.Name = "buttonDopuniSpisak";
+            buttonDopuniSpisak.Size = new Size(102, 23);
+            buttonDopuniSpisak.TabIndex = 4;
+            buttonDopuniSpisak.Text = "Dopuni spisak";
+            buttonDopuniSpisak.UseVisualStyleBackColor = true;
+            buttonDopuniSpisak.Click += new EventHandler(buttonDopuniSpisak_Click);
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
             base.ClientSize = new Size(492, 280);
             base.ControlBox = false;
-            base.Controls.Add(button1);
+            base.Controls.Add(buttonDopuniSpisak);
             base.Controls.Add(buttonSnimi);
             base.Controls.Add(textBoxSpisakKarakteristika);
             base.Controls.Add(buttonIzlaz);
@@ -120,7 +120,7 @@ namespace SpektarOdgovora
         /// "Dopuni spisak" fills the list again on demand, to show values the caller changed after
         /// the form was opened.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonDopuniSpisak_Click(object sender, EventArgs e)
         {
             this.PopuniPodatke();
         }

@@ -10,7 +10,7 @@ namespace SpektarOdgovora
     /// </summary>
     public class TipNumerickeIntegracije : Form
     {
-        private Button button1;
+        private Button buttonPrenesiPodatak;
         private RadioButton radioButtonKorakPoKorak;
         private RadioButton radioButtonNewmarkKonstantno;
         private RadioButton radioButtonNewmarkLinearno;
@@ -32,19 +32,19 @@ namespace SpektarOdgovora
 
         private void InitializeComponent()
         {
-            this.button1 = new Button();
+            this.buttonPrenesiPodatak = new Button();
             this.radioButtonKorakPoKorak = new RadioButton();
             this.radioButtonNewmarkKonstantno = new RadioButton();
             this.radioButtonNewmarkLinearno = new RadioButton();
             this.radioButtonDuhamel = new RadioButton();
             base.SuspendLayout();
-            this.button1.Location = new Point(189, 106);
-            this.button1.Name = "button1";
-            this.button1.Size = new Size(108, 23);
-            this.button1.TabIndex = 4;
-            this.button1.Text = "Prenesi podatak";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new EventHandler(this.button1_Click);
+            this.buttonPrenesiPodatak.Location = new Point(189, 106);
+            this.buttonPrenesiPodatak.Name = "buttonPrenesiPodatak";
+            this.buttonPrenesiPodatak.Size = new Size(108, 23);
+            this.buttonPrenesiPodatak.TabIndex = 4;
+            this.buttonPrenesiPodatak.Text = "Prenesi podatak";
+            this.buttonPrenesiPodatak.UseVisualStyleBackColor = true;
+            this.buttonPrenesiPodatak.Click += new EventHandler(this.buttonPrenesiPodatak_Click);
             this.radioButtonKorakPoKorak.AutoSize = true;
             this.radioButtonKorakPoKorak.Checked = true;
             this.radioButtonKorakPoKorak.Location = new Point(13, 13);
@@ -79,7 +79,7 @@ namespace SpektarOdgovora
             base.Controls.Add(this.radioButtonNewmarkLinearno);
             base.Controls.Add(this.radioButtonNewmarkKonstantno);
             base.Controls.Add(this.radioButtonKorakPoKorak);
-            base.Controls.Add(this.button1);
+            base.Controls.Add(this.buttonPrenesiPodatak);
             base.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             base.Name = "TipNumerickeIntegracije";
             base.StartPosition = FormStartPosition.CenterScreen;
@@ -92,7 +92,7 @@ namespace SpektarOdgovora
         /// <summary>
         /// 0 central difference, 1 Newmark constant, 2 Newmark linear, 3 Duhamel, as Proracun reads it.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonPrenesiPodatak_Click(object sender, EventArgs e)
         {
             if (this.radioButtonKorakPoKorak.Checked)
             {

@@ -11,7 +11,7 @@ namespace SpektarOdgovora
         /// Caller form. Only the parameterized constructor sets it.
         /// </summary>
         public ParametriNumerickeIntegracije tempParametri;
-        private Button button1;
+        private Button buttonPrenesiPodatak;
         private TextBox textBoxPodatak;
         private System.ComponentModel.Container components;
 
@@ -80,16 +80,16 @@ namespace SpektarOdgovora
         /// </summary>
         private void InitializeComponent()
         {
-            this.button1 = new Button();
+            this.buttonPrenesiPodatak = new Button();
             this.textBoxPodatak = new TextBox();
             base.SuspendLayout();
-            this.button1.Location = new Point(129, 38);
-            this.button1.Name = "button1";
-            this.button1.Size = new Size(108, 23);
-            this.button1.TabIndex = 1;
-            this.button1.Text = "Prenesi podatak";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new EventHandler(this.button1_Click);
+            this.buttonPrenesiPodatak.Location = new Point(129, 38);
+            this.buttonPrenesiPodatak.Name = "buttonPrenesiPodatak";
+            this.buttonPrenesiPodatak.Size = new Size(108, 23);
+            this.buttonPrenesiPodatak.TabIndex = 1;
+            this.buttonPrenesiPodatak.Text = "Prenesi podatak";
+            this.buttonPrenesiPodatak.UseVisualStyleBackColor = true;
+            this.buttonPrenesiPodatak.Click += new EventHandler(this.buttonPrenesiPodatak_Click);
             this.textBoxPodatak.Location = new Point(12, 12);
             this.textBoxPodatak.MaxLength = 0;
             this.textBoxPodatak.Name = "textBoxPodatak";
@@ -101,7 +101,7 @@ namespace SpektarOdgovora
             base.ClientSize = new Size(249, 76);
             base.ControlBox = false;
             base.Controls.Add(this.textBoxPodatak);
-            base.Controls.Add(this.button1);
+            base.Controls.Add(this.buttonPrenesiPodatak);
             base.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             base.Name = "UnosPodatakaUNit";
             base.StartPosition = FormStartPosition.CenterParent;
@@ -115,7 +115,7 @@ namespace SpektarOdgovora
         /// Writes the number to the field of tempParametri that the title names, then closes. Text
         /// that is not a number is refused and the dialog stays open.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonPrenesiPodatak_Click(object sender, EventArgs e)
         {
             double vrednost;
             if (!double.TryParse(this.textBoxPodatak.Text, out vrednost))

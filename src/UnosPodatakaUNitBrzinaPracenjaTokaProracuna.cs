@@ -11,7 +11,7 @@ namespace SpektarOdgovora
     public class UnosPodatakaUNitBrzinaPracenjaTokaProracuna : Form
     {
         public ParametriNumerickeIntegracije tempParametri;
-        private Button button1;
+        private Button buttonPrenesiPodatak;
         private CheckBox checkBoxPeriod;
         private CheckBox checkBoxZapis;
         private CheckBox checkBoxRedZapisa;
@@ -37,7 +37,7 @@ namespace SpektarOdgovora
 
         private void InitializeComponent()
         {
-            this.button1 = new Button();
+            this.buttonPrenesiPodatak = new Button();
             this.checkBoxPeriod = new CheckBox();
             this.checkBoxZapis = new CheckBox();
             this.checkBoxRedZapisa = new CheckBox();
@@ -86,13 +86,13 @@ namespace SpektarOdgovora
             this.textBoxBrzinaUpisa.TabIndex = 4;
             this.textBoxBrzinaUpisa.Text = "100";
             this.textBoxBrzinaUpisa.TextAlign = HorizontalAlignment.Right;
-            this.button1.Location = new Point(201, 139);
-            this.button1.Name = "button1";
-            this.button1.Size = new Size(108, 23);
-            this.button1.TabIndex = 5;
-            this.button1.Text = "Prenesi podatak";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new EventHandler(this.button1_Click);
+            this.buttonPrenesiPodatak.Location = new Point(201, 139);
+            this.buttonPrenesiPodatak.Name = "buttonPrenesiPodatak";
+            this.buttonPrenesiPodatak.Size = new Size(108, 23);
+            this.buttonPrenesiPodatak.TabIndex = 5;
+            this.buttonPrenesiPodatak.Text = "Prenesi podatak";
+            this.buttonPrenesiPodatak.UseVisualStyleBackColor = true;
+            this.buttonPrenesiPodatak.Click += new EventHandler(this.buttonPrenesiPodatak_Click);
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
             base.ClientSize = new Size(321, 186);
@@ -104,7 +104,7 @@ namespace SpektarOdgovora
             base.Controls.Add(this.checkBoxRedZapisa);
             base.Controls.Add(this.checkBoxZapis);
             base.Controls.Add(this.checkBoxPeriod);
-            base.Controls.Add(this.button1);
+            base.Controls.Add(this.buttonPrenesiPodatak);
             base.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             base.Name = "UnosPodatakaUNitBrzinaPracenjaTokaProracuna";
             base.StartPosition = FormStartPosition.CenterScreen;
@@ -118,7 +118,7 @@ namespace SpektarOdgovora
         /// The write rate must be a whole number of at least 1, as Proracun divides by it. A field
         /// that is not such a number is refused and the dialog stays open.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonPrenesiPodatak_Click(object sender, EventArgs e)
         {
             double brzinaMenjanja;
             int brzinaUpisa;

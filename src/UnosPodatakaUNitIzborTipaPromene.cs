@@ -11,11 +11,11 @@ namespace SpektarOdgovora
     public class UnosPodatakaUNitIzborTipaPromene : Form
     {
         /// <summary>
-        /// button1_Click writes through this field, so it must be non-null. Only the parameterized
-        /// constructor sets it.
+        /// buttonPrenesiPodatak_Click writes through this field, so it must be non-null. Only the
+        /// parameterized constructor sets it.
         /// </summary>
         public ParametriNumerickeIntegracije tempParametri;
-        private Button button1;
+        private Button buttonPrenesiPodatak;
         private RadioButton radioButtonTipPromeneM;
         private RadioButton radioButtonTipPromeneK;
         private System.ComponentModel.Container components;
@@ -53,17 +53,17 @@ namespace SpektarOdgovora
         /// </summary>
         private void InitializeComponent()
         {
-            this.button1 = new Button();
+            this.buttonPrenesiPodatak = new Button();
             this.radioButtonTipPromeneM = new RadioButton();
             this.radioButtonTipPromeneK = new RadioButton();
             base.SuspendLayout();
-            this.button1.Location = new Point(189, 41);
-            this.button1.Name = "button1";
-            this.button1.Size = new Size(108, 23);
-            this.button1.TabIndex = 2;
-            this.button1.Text = "Prenesi podatak";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new EventHandler(this.button1_Click);
+            this.buttonPrenesiPodatak.Location = new Point(189, 41);
+            this.buttonPrenesiPodatak.Name = "buttonPrenesiPodatak";
+            this.buttonPrenesiPodatak.Size = new Size(108, 23);
+            this.buttonPrenesiPodatak.TabIndex = 2;
+            this.buttonPrenesiPodatak.Text = "Prenesi podatak";
+            this.buttonPrenesiPodatak.UseVisualStyleBackColor = true;
+            this.buttonPrenesiPodatak.Click += new EventHandler(this.buttonPrenesiPodatak_Click);
             this.radioButtonTipPromeneM.AutoSize = true;
             this.radioButtonTipPromeneM.Checked = true;
             this.radioButtonTipPromeneM.Location = new Point(13, 13);
@@ -87,7 +87,7 @@ namespace SpektarOdgovora
             base.ControlBox = false;
             base.Controls.Add(this.radioButtonTipPromeneK);
             base.Controls.Add(this.radioButtonTipPromeneM);
-            base.Controls.Add(this.button1);
+            base.Controls.Add(this.buttonPrenesiPodatak);
             base.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             base.Name = "UnosPodatakaUNitIzborTipaPromene";
             base.StartPosition = FormStartPosition.CenterScreen;
@@ -101,7 +101,7 @@ namespace SpektarOdgovora
         /// Both radio buttons share one container, so exactly one is checked. M is checked by
         /// default, so an unchanged dialog writes 1.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonPrenesiPodatak_Click(object sender, EventArgs e)
         {
             if (this.radioButtonTipPromeneM.Checked)
             {

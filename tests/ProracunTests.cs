@@ -79,14 +79,14 @@ namespace Tests
             {
                 using (UnosPodatakaUNit dijalog = new UnosPodatakaUNit(parametri) { NamestiTitl = polje.naslov, PodesiVrednostTexta = Convert.ToString(7.25) })
                 {
-                    Pomoc.Klikni(dijalog, "button1_Click");
+                    Pomoc.Klikni(dijalog, "buttonPrenesiPodatak_Click");
                     Assert.Equal(7.25, polje.vrednost());
                 }
             }
             using (UnosPodatakaUNit dijalog = new UnosPodatakaUNit(parametri) { NamestiTitl = "K[kN/m] - krutost", PodesiVrednostTexta = "5O0" })
             {
                 dijalog.Show();
-                var poruke = Pomoc.OdgovoriNaDijaloge(() => Pomoc.Klikni(dijalog, "button1_Click"));
+                var poruke = Pomoc.OdgovoriNaDijaloge(() => Pomoc.Klikni(dijalog, "buttonPrenesiPodatak_Click"));
 
                 Assert.Single(poruke);
                 Assert.Equal(7.25, parametri.krutost);
