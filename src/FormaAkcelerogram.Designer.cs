@@ -35,7 +35,7 @@ namespace SpektarOdgovora
             try
             {
                 if (disposing) {
-                    if (!(components == null)) {
+                    if (components != null) {
                         components.Dispose();
                     }
                 }
@@ -137,7 +137,7 @@ namespace SpektarOdgovora
             //label1
             //
             this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Convert.ToByte(0));
+            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label1.Location = new System.Drawing.Point(9, 9);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(175, 13);
@@ -147,7 +147,7 @@ namespace SpektarOdgovora
             //label2
             //
             this.label2.AutoSize = true;
-            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Convert.ToByte(0));
+            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label2.Location = new System.Drawing.Point(193, 25);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(71, 13);
@@ -172,7 +172,7 @@ namespace SpektarOdgovora
             //label5
             //
             this.label5.AutoSize = true;
-            this.label5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Convert.ToByte(0));
+            this.label5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label5.Location = new System.Drawing.Point(193, 103);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(205, 13);
@@ -199,7 +199,7 @@ namespace SpektarOdgovora
             //
             //buttonPomocZaUcitavanjeAkcelerograma
             //
-            this.buttonPomocZaUcitavanjeAkcelerograma.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Convert.ToByte(0));
+            this.buttonPomocZaUcitavanjeAkcelerograma.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.buttonPomocZaUcitavanjeAkcelerograma.ForeColor = System.Drawing.SystemColors.ControlText;
             this.buttonPomocZaUcitavanjeAkcelerograma.Location = new System.Drawing.Point(196, 295);
             this.buttonPomocZaUcitavanjeAkcelerograma.Name = "buttonPomocZaUcitavanjeAkcelerograma";
@@ -211,7 +211,7 @@ namespace SpektarOdgovora
             //label4
             //
             this.label4.AutoSize = true;
-            this.label4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Convert.ToByte(0));
+            this.label4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label4.Location = new System.Drawing.Point(398, 83);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(13, 13);
@@ -231,7 +231,7 @@ namespace SpektarOdgovora
             //label3
             //
             this.label3.AutoSize = true;
-            this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Convert.ToByte(0));
+            this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label3.Location = new System.Drawing.Point(193, 64);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(165, 13);
@@ -241,7 +241,7 @@ namespace SpektarOdgovora
             //label6
             //
             this.label6.AutoSize = true;
-            this.label6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Convert.ToByte(0));
+            this.label6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label6.Location = new System.Drawing.Point(193, 142);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(169, 13);
@@ -260,7 +260,7 @@ namespace SpektarOdgovora
             //label7
             //
             this.label7.AutoSize = true;
-            this.label7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Convert.ToByte(0));
+            this.label7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label7.Location = new System.Drawing.Point(193, 182);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(105, 13);

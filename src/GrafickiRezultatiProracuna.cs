@@ -466,11 +466,10 @@ namespace SpektarOdgovora
 
         private void comboBoxBrojDecimalaHorizontala_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int i = this.comboBoxBrojDecimalaHorizontala.SelectedIndex;
             // The selected index maps to decimal places: index 0 gives one place, 1 gives two and
             // 2 gives three. The list holds only three items, so default is reached only when
             // nothing is selected (-1).
-            switch (i)
+            switch (this.comboBoxBrojDecimalaHorizontala.SelectedIndex)
             {
                 case 0://cela = 1
                     this.formatHorizontala = "0.0";
@@ -492,8 +491,7 @@ namespace SpektarOdgovora
         }
         private void comboBoxBrojDecimalaVertikala_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int i = this.comboBoxBrojDecimalaVertikala.SelectedIndex;
-            switch (i)
+            switch (this.comboBoxBrojDecimalaVertikala.SelectedIndex)
             {
 
                 case 0://cela = 1
